@@ -1102,6 +1102,18 @@ namespace NGDialogs
                         RepAuditReport.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(RepAuditReport);
                         break;
+                    case GlobalEnumerations.LoadDialogType.ReportPrint:
+                        BarCodePrintoutContent repActivity = new BarCodePrintoutContent(DataObject as ReportConfigData, GlobalEnumerations.ReportTypes.StagingReport);
+                        repActivity.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
+                        repActivity.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
+                        gdChildContainer.Children.Add(repActivity);
+                        break;
+                    case GlobalEnumerations.LoadDialogType.Mdf1dReport:
+                        BarCodePrintoutContent repTrigger = new BarCodePrintoutContent(DataObject as string, GlobalEnumerations.ReportTypes.TriggerBarcoderReport);
+                        repTrigger.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
+                        repTrigger.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
+                        gdChildContainer.Children.Add(repTrigger);
+                        break;
 
                     
 
@@ -1244,6 +1256,7 @@ namespace NGDialogs
                             // reaches the subscriber as null.
                             AddRuleFromLibary(ReturnObject.ReturnObject as ADFRule);
                             break;
+                        case GlobalEnumerations.LoadDialogType.SpecialCharacters:
                         case GlobalEnumerations.LoadDialogType.ConfigDataRule:
                             // These dialog types return their result through ReturnDataObject,
                             // which the caller reads once ShowDialog returns.
@@ -1255,6 +1268,7 @@ namespace NGDialogs
                         case GlobalEnumerations.LoadDialogType.MDFPrefixSuffixSetting:
                             ReturnDataObject = ReturnObject.ReturnObject;
                             break;
+                        case GlobalEnumerations.LoadDialogType.MDFCriteriaUserControl:
                         case GlobalEnumerations.LoadDialogType.MDFAddCode:                            
                             ReturnDataObject = ReturnObject.ReturnObject;
                             break;                      
@@ -1400,9 +1414,9 @@ namespace NGDialogs
                         gdChildContainer.Children.Add(FinScanMulPref);
                         break;
                     case GlobalEnumerations.FindScannerAction.NoScannerFoundTroubleShootBarCode:
-                        // This calls the non-report overload, whose switch has no ReportCustom
-                        // case, so the container is left unchanged.
-                        SetDialogDisplayType(GlobalEnumerations.LoadDialogType.ReportCustom,"");
+                        // The find scanner panel is replaced by the custom barcode report.
+                        gdChildContainer.Children.Clear();
+                        SetReportDialogDisplayType(GlobalEnumerations.LoadDialogType.ReportCustom,"");
                         break;
                     case GlobalEnumerations.FindScannerAction.UpdateThisScanner:
                         // The firmware update data becomes the dialog result before cleanup, so it

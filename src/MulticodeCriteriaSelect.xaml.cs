@@ -73,7 +73,7 @@ namespace NGDialogs
             // Start position defaults to 1 before binding; the bound StringToMatchPosition
             // replaces it once a DataContext is set.
             spnStringPosition.Value = 1;
-            // Handlers are attached again in Loaded, after binding has set the initial selection,
+            // Handlers are attached in Loaded, after binding has set the initial selection,
             // so a control loaded twice gets them added twice.
             Loaded += MulticodeDialog_Loaded;
         }
@@ -113,6 +113,10 @@ namespace NGDialogs
         /// </summary>
         public void RevertChanges()
         {
+            // Detaching the handlers stops the restored values from firing the code length reset
+            // logic, which would overwrite the reverted lengths with defaults.
+            cbCodeLengths.SelectionChanged -= cbCodeLength_SelectionChanged;
+            spnCodeLengthValue1.ValueChanged -= CodeLength1_ValueChanged;
             if (IsPrefSymbol)
             {
                 RevertPSChanges();
@@ -121,11 +125,6 @@ namespace NGDialogs
             {
                 RevertRuleCardChanges();
             }
-
-            // Detaching the handlers stops the restored values from firing the code length reset
-            // logic, which would overwrite the reverted lengths with defaults.
-            cbCodeLengths.SelectionChanged -= cbCodeLength_SelectionChanged;
-            spnCodeLengthValue1.ValueChanged -= CodeLength1_ValueChanged;
         }
         /// <summary>
         /// Make the Dialog Data binds
