@@ -534,7 +534,8 @@ namespace NGSolutionGlobals
 
         public enum ScannerCommunicationMode
         {
-            RESCUE
+            RESCUE,
+            RS232
         }
 
         public enum ScannerObjectStates
