@@ -167,6 +167,7 @@ namespace NGSolutionGlobals
 
         public enum MDFReturnCodes
         {
+            Success,
             MemoryExceeded
         }
 
@@ -444,11 +445,13 @@ namespace NGSolutionGlobals
 
         public enum NGItemTypes
         {
+            PARAMETER,
             PARAMETER_GROUP
         }
 
         public enum PluginStates
         {
+            PluginCurrent,
             PluginOutdated
         }
 
@@ -534,11 +537,14 @@ namespace NGSolutionGlobals
 
         public enum ScannerCommunicationMode
         {
+            USB,
+            RS232,
             RESCUE
         }
 
         public enum ScannerObjectStates
         {
+            Valid,
             ConfigFileNotSupported,
             ConfigInvalid,
             OutdatedPlugin,
@@ -554,6 +560,7 @@ namespace NGSolutionGlobals
 
         public enum ScannerPluginStatuses
         {
+            Idle,
             Busy
         }
 

@@ -1,0 +1,26 @@
+namespace NGSolutionGlobals
+{
+    /// <summary>
+    /// One action of an advanced data formatting rule, with the value it takes.
+    /// </summary>
+    public class ADFAction
+    {
+        #region Properties
+        public int ActionID { get; set; }
+        public string Name { get; set; }
+        public string Value { get; set; } = "";
+        #endregion
+
+        #region Methods
+        public ADFAction Clone()
+        {
+            return (ADFAction)MemberwiseClone();
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+namespace NGSolutionGlobals
+{
+    /// <summary>
+    /// A firmware update to run: the firmware, the configuration to load after it and the
+    /// plug-in version they come from.
+    /// </summary>
+    public class FirmwareUpdateItem
+    {
+        #region Properties
+        public string FirmwareFileUri { get; set; }
+        public string ConfigurationFileUri { get; set; }
+        public ScannerPlugInVersion PlugInVersionObject { get; set; }
+        public GlobalEnumerations.ConfigurationTypes ConfigurationType { get; set; }
+        #endregion
+    }
+}
