@@ -12,6 +12,11 @@ namespace NGSolutionGlobals
         public string Name { get; set; }
         public List<ADFAction> Actions { get; set; } = new List<ADFAction>();
         public ADFGlobalData GlobalData { get; set; }
+
+        /// <summary>
+        /// The code types the rule applies to.
+        /// </summary>
+        public List<BarcodeType> CodeTypes { get; set; } = new List<BarcodeType>();
         #endregion
 
         #region Methods
@@ -19,6 +24,7 @@ namespace NGSolutionGlobals
         {
             ADFRule copy = (ADFRule)MemberwiseClone();
             copy.Actions = Actions.Select(a => a.Clone()).ToList();
+            copy.CodeTypes = CodeTypes.ToList();
             return copy;
         }
 

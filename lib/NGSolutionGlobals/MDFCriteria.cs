@@ -50,6 +50,11 @@ namespace NGSolutionGlobals
         public MDFGlobalData GlobalData { get; set; }
 
         /// <summary>
+        /// The code types the criteria apply to.
+        /// </summary>
+        public List<BarcodeType> CodeTypes { get; set; } = new List<BarcodeType>();
+
+        /// <summary>
         /// Bytes the criteria take in the scanner: selection, three lengths, string selection and
         /// position, then each string to match with its length byte.
         /// </summary>
@@ -79,6 +84,7 @@ namespace NGSolutionGlobals
         {
             copy._BarcodeLength = BarcodeLength.ToList();
             copy._StringToMatch = StringToMatch.ToList();
+            copy.CodeTypes = CodeTypes.ToList();
         }
         #endregion
     }
