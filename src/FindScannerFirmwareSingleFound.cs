@@ -194,10 +194,8 @@ namespace NGDialogs
                 // The listeners are attached before the binder and session exist, but the RSM
                 // events only arrive once an update has started.
                 this.StartListner();
-                CreateBinder();
-                // InitSession replaces the _ActivityData that CreateBinder just created and
-                // counted, so after the first load the report starts with ScannerTotal 0.
                 InitSession();
+                CreateBinder();
                 DisableDSLButtonIfDirectBT();
                 LoadDialogTitleValue(DialogTitle);
             }
@@ -1196,9 +1194,7 @@ namespace NGDialogs
 
                         Scanner.Firmware = UpdateScannerDataBINDER.PlugInVersion.Firmware;
                         RecordActivity(NGDialogsRes.ResettingToDefaults409, this.Scanner.Clone());
-                        // The success is counted here, and UpdateAfterResettoDefault counts it
-                        // again when the scanner returns.
-                        _ActivityData.UpdateSuccessTotal += 1;
+                        // The success is counted by UpdateAfterResettoDefault when the scanner returns.
                         autoEvent.Set();
                     }
                     else
