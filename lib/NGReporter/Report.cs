@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Documents;
+using NGReportGen;
+using NGReportGen.Templates.ReportComponents.Page;
+
+namespace NGReporter
+{
+    /// <summary>
+    /// The report generator: builds a report's fixed document from its content, keeps the last
+    /// report built and writes it to RTF or CSV.
+    /// </summary>
+    public class Report
+    {
+        #region Events
+        public delegate void ReportGenCompleteDelegate(object sender, ReportEventArgs e);
+        /// <summary>Raised when a report document has been built.</summary>
+        public event ReportGenCompleteDelegate ReportGenCompleteEvent;
+        #endregion
+
+        #region Fields
+        /// <summary>The document of the last report built.</summary>
+        public FixedDocument fixedDoc;
+        #endregion
+
+        /// <summary>The content of the last report built.</summary>
+        public ReportContent Content { get; private set; }
+
+        #region Generate
+        /// <summary>
+        /// The page shown while a report is being built.
+        /// </summary>
+        public FixedDocument GenerateWaitMessageReport()
+        {
+            return PageBuilder.Build(new ReportContent { Title = "Generating report, please wait..." }, false);
+        }
+
+        /// <summary>
+        /// Builds the document of a report, keeps it as fixedDoc and raises ReportGenCompleteEvent.
+        /// </summary>
+        public FixedDocument Generate(ReportContent content, bool landscape)
+        {
+            Content = content;
+            fixedDoc = PageBuilder.Build(content, landscape);
+            ReportGenCompleteEvent?.Invoke(this, new ReportEventArgs(content.Title, fixedDoc.Pages.Count));
+            return fixedDoc;
+        }
+        #endregion
+
+        #region Save
+        /// <summary>
+        /// Writes the last report as rich text: its heading, then one line per row.
+        /// </summary>
+        public void SaveAsRtf(string fileName, string subtitle)
+        {
+            StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\fs20 ");
+            rtf.Append(@"{\b\fs32 ").Append(Escape(Content.Title)).Append(@"}\par ");
+            foreach (string line in new[] { Content.ConfigName, subtitle }.Where(s => !string.IsNullOrEmpty(s)))
+                rtf.Append(Escape(line)).Append(@"\par ");
+            rtf.Append(@"\par ");
+            if (Content.Columns.Length > 0)
+                rtf.Append(@"{\b ").Append(string.Join(@"\tab ", Content.Columns.Select(Escape))).Append(@"}\par ");
+            foreach (string[] row in Content.Rows)
+                rtf.Append(string.Join(@"\tab ", row.Select(Escape))).Append(@"\par ");
+            rtf.Append("}");
+            File.WriteAllText(fileName, rtf.ToString(), Encoding.ASCII);
+        }
+
+        /// <summary>
+        /// Writes the last report's rows as comma-separated values, headed by its columns.
+        /// </summary>
+        public void SaveAsCsv(string fileName)
+        {
+            StringBuilder csv = new StringBuilder();
+            foreach (string[] row in new[] { Content.Columns }.Concat(Content.Rows))
+                csv.AppendLine(string.Join(",", row.Select(CsvCell)));
+            File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
+        }
+
+        private static string Escape(string text)
+        {
+            StringBuilder escaped = new StringBuilder();
+            foreach (char c in text ?? string.Empty)
+            {
+                if (c == '\\' || c == '{' || c == '}')
+                    escaped.Append('\\').Append(c);
+                else if (c == '\n')
+                    escaped.Append(@"\line ");
+                else if (c > 127)
+                    escaped.Append(@"\u").Append((int)(short)c).Append('?');
+                else if (c != '\r')
+                    escaped.Append(c);
+            }
+            return escaped.ToString();
+        }
+
+        private static string CsvCell(string cell)
+        {
+            cell = cell ?? string.Empty;
+            return cell.IndexOfAny(new[] { ',', '"', '\n', '\r' }) < 0 ? cell : "\"" + cell.Replace("\"", "\"\"") + "\"";
+        }
+        #endregion
+    }
+}
