@@ -15,7 +15,7 @@ namespace NGDialogs
         /// Appended directly after tblPoint3Run.Text in the copied text, so the copied link matches
         /// this string rather than the URL the hyperlink opens.
         /// </summary>
-        private string tblPoint3HyperLink = "http://windows.microsoft.com/en-US/windows7/Change-proxy-server-settings-in-Internet-Explorer]";
+        private string tblPoint3HyperLink = "http://windows.microsoft.com/en-US/windows7/Change-proxy-server-settings-in-Internet-Explorer";
         /// <summary>
         /// Placed between tblPoint3SubRun and tblPoint3SubRun2 in the copied text, in place of the
         /// hyperlink's visible "fact sheet" text.

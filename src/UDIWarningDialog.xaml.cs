@@ -57,8 +57,8 @@ namespace NGDialogs
         private UDIWarningDialog.DialogStyle dialogStyle;
         private UDIWarningDialog.ButtonAction buttonActions = UDIWarningDialog.ButtonAction.OkCancel;
 
-        public string Title { private get; set; }
-        public string MessageContent { private get; set; }
+        public string Title { private get { return txtTitle.Text; } set { txtTitle.Text = value; } }
+        public string MessageContent { private get { return txtContent.Text; } set { txtContent.Text = value; } }
 
         /// <summary>
         /// Set this and ButtonActions before the control is loaded. These setters raise no change
@@ -191,7 +191,6 @@ namespace NGDialogs
 
         private void btnCopy_Click(object sender, RoutedEventArgs e)
         {
-            // Clipboard.SetText throws ArgumentNullException if MessageContent was never set.
             Clipboard.SetText(MessageContent);
         }
         private void RaiseNGMessageDialogRoutedEvent(NGSolutionGlobals.GlobalEnumerations.MessageActionType action)
