@@ -1,0 +1,42 @@
+using System.Windows;
+using System.Windows.Controls;
+using NGSolutionGlobals;
+
+namespace NGDialogs
+{
+    /// <summary>
+    /// Warning: asks whether to save the rule changes (Yes or No).
+    /// </summary>
+    public partial class MessageADFSaveRuleWarning : UserControl
+    {
+        public MessageADFSaveRuleWarning()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the rule name in the message.
+        /// </summary>
+        public void SetRuleName(string ruleName)
+        {
+            runRuleName.Text = ruleName;
+        }
+
+        private void btnYes_Click(object sender, RoutedEventArgs e)
+        {
+            RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType.Yes);
+        }
+
+        private void btnNo_Click(object sender, RoutedEventArgs e)
+        {
+            RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType.No);
+        }
+
+        #region Method: RaiseNGMessageDialogRoutedEvent
+        private void RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType action)
+        {
+            this.RaiseEvent(new NGMessageRoutedEventArgs { Action = action, RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent });
+        }
+        #endregion
+    }
+}
