@@ -1,0 +1,35 @@
+using System.Windows;
+using System.Windows.Controls;
+using NGSolutionGlobals;
+
+namespace NGDialogs
+{
+    /// <summary>
+    /// Warning: asks whether to close the statistics tab (Yes or No).
+    /// </summary>
+    public partial class StatisticsCloseTab : UserControl
+    {
+        public StatisticsCloseTab(string tabName)
+        {
+            InitializeComponent();
+            runTabName.Text = tabName;
+        }
+
+        private void btnYes_Click(object sender, RoutedEventArgs e)
+        {
+            RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType.Yes);
+        }
+
+        private void btnNo_Click(object sender, RoutedEventArgs e)
+        {
+            RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType.No);
+        }
+
+        #region Method: RaiseNGMessageDialogRoutedEvent
+        private void RaiseNGMessageDialogRoutedEvent(GlobalEnumerations.MessageActionType action)
+        {
+            this.RaiseEvent(new NGMessageRoutedEventArgs { Action = action, RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent });
+        }
+        #endregion
+    }
+}
