@@ -3,16 +3,20 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.Windows.Media.Imaging;
 using NGSolutionGlobals;
 
 namespace NGDialogs
 {
-    public partial class UDIIntroducctionDialog : UserControl
+    /// <summary>
+    /// The UDI information message: an image, a message and an OK button.
+    /// </summary>
+    public partial class UDIInformationDialog : UserControl
     {
         /// <summary>
         /// Text comes only from SetMessage; until it is called the panel shows an empty message.
         /// </summary>
-        public UDIIntroducctionDialog()
+        public UDIInformationDialog()
         {
             InitializeComponent();
         }
@@ -24,6 +28,14 @@ namespace NGDialogs
         public void SetMessage(string content)
         {
             txtContent.Text = content;
+        }
+
+        /// <summary>
+        /// Shows the image at the given pack URI beside the message.
+        /// </summary>
+        public void SetImage(string imageUri)
+        {
+            image1.Source = new BitmapImage(new Uri(imageUri));
         }
 
         private void BtnOk_Click(object sender, RoutedEventArgs e)
