@@ -1269,7 +1269,7 @@ namespace NGDialogs
                                     if (!isSaveBarcodeReport)
                                     {
                                         MessageDialog msgBox = new MessageDialog();
-                                        msgBox.SetMessageDialogType(GlobalEnumerations.MessageDialogType.DLParsingNotApplicableParameter, null);
+                                        msgBox.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageBarcodePrintingWarning, null);
                                         msgBox.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
                                         msgBox.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                                         msgBox.ShowDialog();
@@ -1288,7 +1288,7 @@ namespace NGDialogs
                                         (_Scanner.UdiParameterCat != null && !_Scanner.UdiParameterCat.IsDefault))
                                     {
                                         MessageDialog msgBox = new MessageDialog();
-                                        msgBox.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MdfNotApplicable, null);
+                                        msgBox.SetMessageDialogType(GlobalEnumerations.MessageDialogType.Message_MDF_Barcode_Report_Warning, null);
                                         msgBox.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
                                         msgBox.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                                         msgBox.ShowDialog();

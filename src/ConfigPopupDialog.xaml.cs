@@ -422,7 +422,7 @@ namespace NGDialogs
                     {
                         // Even though there are scanners and this is the found one some checks are failing.
                         MessageDialog NoPlugInForScanner = new MessageDialog();
-                        NoPlugInForScanner.SetMessageDialogType(GlobalEnumerations.MessageDialogType.NoPlugInForScanner, RSMScanners[0]);
+                        NoPlugInForScanner.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigGetScannerPlugInNotFoundError, RSMScanners[0]);
                         NoPlugInForScanner.Owner = AppManager.MainWindowObject as Window;
                         NoPlugInForScanner.ShowDialog();
                     }
@@ -459,7 +459,7 @@ namespace NGDialogs
             }
             // No Scanners Found message dialog, provide option to print test bar code.
             MessageDialog NoScannerConnectedMessage = new MessageDialog();
-            NoScannerConnectedMessage.SetMessageDialogType(GlobalEnumerations.MessageDialogType.NoScannerFoundPrintTestBarCode, showPrint);
+            NoScannerConnectedMessage.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageNoUSBScannersFound, showPrint);
             NoScannerConnectedMessage.Owner = (ApplicationManager.GetManager().MainWindowObject as Window);
             NoScannerConnectedMessage.ShowDialog();
             if (NoScannerConnectedMessage.ActionType == GlobalEnumerations.MessageActionType.PrintTestBarCode)
@@ -1462,7 +1462,7 @@ namespace NGDialogs
                     if ((gdChildContainer.Children[0] as FindScannerSelectConnection).IsLoading)
                     {
                         MessageDialog gettingParamDlg = new MessageDialog();
-                        gettingParamDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.IsScannerBusyYesNo, null);
+                        gettingParamDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageAbortSingleActionWarning, null);
                         gettingParamDlg.Owner = (ApplicationManager.GetManager().MainWindowObject as Window);
                         gettingParamDlg.ShowDialog();
                         // Reading and Cancelled both mean the user chose to keep waiting, so
@@ -1531,7 +1531,7 @@ namespace NGDialogs
             if ((gdChildContainer.Children[0] as Preferences).IsModified)
             {
                 MessageDialog IsModifiedDlg = new MessageDialog();
-                IsModifiedDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.IsPreferencesModified, null);
+                IsModifiedDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessagePreferencesExit, null);
                 IsModifiedDlg.Owner = (ApplicationManager.GetManager().MainWindowObject as Window);
                 IsModifiedDlg.ShowDialog();
 
@@ -1567,7 +1567,7 @@ namespace NGDialogs
                 if ((gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).IsBusy())
                 {
                     MessageDialog CancelUpdateDlg = new MessageDialog();
-                    CancelUpdateDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.IsScannerBusyYesNo, null);
+                    CancelUpdateDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageAbortSingleActionWarning, null);
                     CancelUpdateDlg.Owner = (ApplicationManager.GetManager().MainWindowObject as Window);
                     CancelUpdateDlg.ShowDialog();
                     if (CancelUpdateDlg.ActionType == GlobalEnumerations.MessageActionType.ContinueCancel)

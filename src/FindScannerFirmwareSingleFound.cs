@@ -566,7 +566,7 @@ namespace NGDialogs
                     {
 
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigIncompatibleWithFirmware, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigFirmwareIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
                         ucFirmwareForm.UndoSelection(UpdateScannerDataBINDER.ConfigurationType, UpdateScannerDataBINDER.NewConfigurationUri);
@@ -663,7 +663,7 @@ namespace NGDialogs
                     if (ApplicationManager.ApplicationManager.GetManager().PluginScannerCompatibility(((SelectFirmwareItem)SelectFirmware.ReturnDataObject).PlugInVersion, _ScannerObject) == GlobalEnumerations.ConfigurationCompatibilities.NotCompatable)
                     {
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigIncompatibleWithFirmware, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigFirmwareIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
 
@@ -721,7 +721,7 @@ namespace NGDialogs
             }
 
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.InvalidConfigurationFile, FileDisplayName);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenValidationError, FileDisplayName);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -738,7 +738,7 @@ namespace NGDialogs
             }
 
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigurationPluginNotFoundError, FileDisplayName);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenPlugInNotFoundError, FileDisplayName);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -748,7 +748,7 @@ namespace NGDialogs
         {
             Mouse.OverrideCursor = Cursors.Arrow;
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigOutdated, null);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageOutdatedConfigFile, null);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -818,7 +818,7 @@ namespace NGDialogs
             if (appManager.IsC4URunning)
             {
                 MessageDialog m = new MessageDialog();
-                m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.C4UInUseForWindowMode, null);
+                m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesInProgress, null);
                 m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                 m.ShowDialog();
             }
@@ -994,7 +994,7 @@ namespace NGDialogs
         private void ShowConfigurationReadError()
         {
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigReadError, null);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenReadError, null);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
         }
@@ -1417,7 +1417,7 @@ namespace NGDialogs
                         return false;
                     case GlobalEnumerations.ScannerObjectStates.ConfigFileNotSupported:
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigFileNotSupported, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
                         _ScannerObject = null;
@@ -1581,7 +1581,7 @@ namespace NGDialogs
                 {
 
                     MessageDialog m = new MessageDialog();
-                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ResetToDefaultWarning, null);
+                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageUpdatingFirmwareSetToDefaults, null);
                     m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                     m.ShowDialog();
                     if (m.ActionType == GlobalEnumerations.MessageActionType.Third)
@@ -1733,7 +1733,7 @@ namespace NGDialogs
                 {
 
                     MessageDialog m = new MessageDialog();
-                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ResetToDefaultWarning, null);
+                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageUpdatingFirmwareSetToDefaults, null);
                     m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                     m.ShowDialog();
                     if (m.ActionType == GlobalEnumerations.MessageActionType.Third)

@@ -280,7 +280,7 @@ namespace NGDialogs
         private void ShowEditRuleMemoryExceedDialog()
         {
             MessageDialog msgDialog = new MessageDialog();
-            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ValidationMDFRellenoEditMemoryExceed, DOMScannerObj.MDFParameterCat.Memory.ToString());
+            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.Message_MDFEditRuleMemoryError, DOMScannerObj.MDFParameterCat.Memory.ToString());
             msgDialog.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
             msgDialog.ShowDialog();
         }
@@ -431,7 +431,7 @@ namespace NGDialogs
             // layout hides this panel.
             bool isAdvMode = CurrRule.GlobalData.IsAdvSettings;
             MessageDialog msgDialog = new MessageDialog();
-            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.SharedOperatorOptions, false, isAdvMode); // false means the context for this button is for Output if no match occurs message
+            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageMDFOutpuPatternMatchHelp, false, isAdvMode); // false means the context for this button is for Output if no match occurs message
             msgDialog.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
             msgDialog.ShowDialog();
         }
@@ -444,7 +444,7 @@ namespace NGDialogs
             MessageDialog msgDialog = new MessageDialog();
             // The match output dialog is always opened in non-advanced mode, unlike the no-match
             // one.
-            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.SharedOperatorOptions, true, false);  // IF the first pamareter is true theis is the context for the Output if message
+            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageMDFOutpuPatternMatchHelp, true, false);  // IF the first pamareter is true theis is the context for the Output if message
             msgDialog.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
             msgDialog.ShowDialog();
         }
@@ -455,7 +455,7 @@ namespace NGDialogs
         private void btnPatternMatch_Click(object sender, RoutedEventArgs e)
         {
             MessageDialog msgDialog = new MessageDialog();
-            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.LocalPatternMatch, (object)null);
+            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageMDFPatternMatchHelp, (object)null);
             msgDialog.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
             msgDialog.ShowDialog();
         }

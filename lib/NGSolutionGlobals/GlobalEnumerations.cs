@@ -201,19 +201,7 @@ namespace NGSolutionGlobals
         /// </summary>
         public enum MessageDialogType
         {
-            C4UInUseForWindowMode,
-            ConfigFileNotSupported,
-            ConfigIncompatibleWithFirmware,
             ConfigMulticodeViolation,
-            ConfigOutdated,
-            ConfigReadError,
-            ConfigurationPluginNotFoundError,
-            DLParsingNotApplicableParameter,
-            InvalidConfigurationFile,
-            IsPreferencesModified,
-            IsScannerBusyYesNo,
-            LocalPatternMatch,
-            MdfNotApplicable,
             Message123Disabled,
             Message_MDF_Barcode_Report_Warning,
             Message_MDFAddRuleMemoryError,
@@ -433,13 +421,7 @@ namespace NGSolutionGlobals
             MessageUpdatingFirmwareSetToDefaults,
             MessageWarningFirmwareBluetoothRestriction,
             MessageWhatIsHotSwap,
-            NoPlugInForScanner,
-            NoScannerFoundPrintTestBarCode,
-            OneScannerBusy,
-            ResetToDefaultWarning,
-            SharedOperatorOptions,
-            UDIWarningParanthesisInAI,
-            ValidationMDFRellenoEditMemoryExceed
+            OneScannerBusy
         }
 
         public enum NGItemTypes
