@@ -1718,6 +1718,21 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(UDIInfoDialog);
                     break;
 
+                case GlobalEnumerations.MessageDialogType.OneScannerBusy:
+                    MessageScannerBusy ScannerBusyDialog = new MessageScannerBusy();
+                    ScannerBusyDialog.Margin = new Thickness(0, 16, 10, 0);
+                    ScannerBusyDialog.SetScannerDetails((DataObject as RSMScanner).Model, (DataObject as RSMScanner).SerialNumber);
+                    Title = ScannerBusyDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(ScannerBusyDialog);
+                    break;
+
+                case GlobalEnumerations.MessageDialogType.ConfigMulticodeViolation:
+                    MessageConfigMulticodeViolation MulticodeViolationDialog = new MessageConfigMulticodeViolation();
+                    MulticodeViolationDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MulticodeViolationDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MulticodeViolationDialog);
+                    break;
+
                 // An unlisted type hosts nothing and leaves Title unchanged, so the window opens
                 // empty with its previous title.
                 default:
@@ -1796,7 +1811,7 @@ namespace NGDialogs
                     case GlobalEnumerations.MessageDialogType.MessageConfigOpenPlugInNotFoundError:
                         MessageConfigOpenPlugInNotFoundError UserControl35 = new MessageConfigOpenPlugInNotFoundError();
                         UserControl35.Margin = new Thickness(0, 16, 10, 0);
-                        UserControl35.SetConfigurationFileName(DataObject as string);
+                        UserControl35.SetConfigurationFileName(DataObject1 as string);
                         Title = UserControl35.tbkMessageTitle.Text.ToString();
                         gdChildContainer.Children.Add(UserControl35);
                         break;

@@ -61,6 +61,9 @@ namespace NGDialogs
             // option it represents.
             var radio = (sender as RadioButton);
             var option = radio.DataContext as UDIOtherSettingsOption;
+            // A rebuilt button of the selected option raises Checked again: nothing to change.
+            if (option != null && option.IsSelected)
+                return;
             if (option != null)
             {
                 if (option.GroupName == DecimalPointRadioGroupName)
@@ -146,7 +149,7 @@ namespace NGDialogs
             // Opens a modal warning owned by the main window, so it stays in front of the main
             // window while it is open.
             MessageDialog messageDialog = new MessageDialog();
-            messageDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.UDIWarningParanthesisInAI,DOMScannerObj);
+            messageDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageUDIShowAIParen,DOMScannerObj);
             messageDialog.Owner = NGApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             messageDialog.ShowDialog();
         }
