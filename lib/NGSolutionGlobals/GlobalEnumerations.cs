@@ -202,19 +202,7 @@ namespace NGSolutionGlobals
         /// </summary>
         public enum MessageDialogType
         {
-            C4UInUseForWindowMode,
-            ConfigFileNotSupported,
-            ConfigIncompatibleWithFirmware,
             ConfigMulticodeViolation,
-            ConfigOutdated,
-            ConfigReadError,
-            ConfigurationPluginNotFoundError,
-            DLParsingNotApplicableParameter,
-            InvalidConfigurationFile,
-            IsPreferencesModified,
-            IsScannerBusyYesNo,
-            LocalPatternMatch,
-            MdfNotApplicable,
             Message123Disabled,
             Message_MDF_Barcode_Report_Warning,
             Message_MDFAddRuleMemoryError,
@@ -434,13 +422,7 @@ namespace NGSolutionGlobals
             MessageUpdatingFirmwareSetToDefaults,
             MessageWarningFirmwareBluetoothRestriction,
             MessageWhatIsHotSwap,
-            NoPlugInForScanner,
-            NoScannerFoundPrintTestBarCode,
-            OneScannerBusy,
-            ResetToDefaultWarning,
-            SharedOperatorOptions,
-            UDIWarningParanthesisInAI,
-            ValidationMDFRellenoEditMemoryExceed
+            OneScannerBusy
         }
 
         public enum NGItemTypes
