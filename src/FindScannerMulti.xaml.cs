@@ -20,11 +20,6 @@ namespace NGDialogs
         /// </summary>
         public string FileName { get; set; }
 
-        /// <summary>
-        /// The configuration the search was started from.
-        /// </summary>
-        public Scanner ScannerContext { get; private set; }
-
         public FindScannerMulti()
         {
             InitializeComponent();
@@ -50,9 +45,12 @@ namespace NGDialogs
             _Mode = Mode;
         }
 
-        public void SetScannerContext(Scanner Context)
+        /// <summary>
+        /// Shows what the search was started for, as the caller describes it.
+        /// </summary>
+        public void SetScannerContext(object Context)
         {
-            ScannerContext = Context;
+            tbkContext.Text = Context == null ? string.Empty : Context.ToString();
         }
 
         /// <summary>
