@@ -1471,9 +1471,9 @@ namespace NGDialogs
             switch (_DialogType)
             {
                 case GlobalEnumerations.LoadDialogType.OpenConfig:
-                    // This assumes the first child is a FindScannerSelectConnection, which holds
-                    // for OpenConfig because that case adds exactly one such control.
-                    if ((gdChildContainer.Children[0] as FindScannerSelectConnection).IsLoading)
+                    // Only a FindScannerSelectConnection can be loading; the scanner list that
+                    // OnScannerAction may put in its place never is.
+                    if ((gdChildContainer.Children[0] as FindScannerSelectConnection)?.IsLoading == true)
                     {
                         MessageDialog gettingParamDlg = new MessageDialog();
                         gettingParamDlg.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageAbortSingleActionWarning, null);
