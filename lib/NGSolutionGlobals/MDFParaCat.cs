@@ -11,10 +11,6 @@ namespace NGSolutionGlobals
     /// </summary>
     public class MDFParaCat : NotifyPropertyChangedBase
     {
-        #region Attributes
-        private int _Memory;
-        #endregion
-
         #region Properties
         /// <summary>True when the plug-in's multicode data was read without error.</summary>
         public bool IsValid { get; set; }
@@ -28,31 +24,30 @@ namespace NGSolutionGlobals
         }
         /// <summary>Bytes of scanner memory the category may use.</summary>
         public int MemoryLimit { get; set; }
-        /// <summary>Bytes used as of the last RefreshMemory.</summary>
+        /// <summary>Bytes the rules and a non-default preferred symbol take.</summary>
         public int Memory
         {
-            get { return _Memory; }
+            get { return Rules.Sum(r => r.MemorySize) + (PreferredSymbol.IsDefault ? 0 : PreferredSymbol.CriteriaMemorySize); }
         }
         public int MemoryRemaining
         {
-            get { return Math.Max(0, MemoryLimit - _Memory); }
+            get { return Math.Max(0, MemoryLimit - Memory); }
         }
         public int MemoryUsedPercent
         {
-            get { return MemoryLimit > 0 ? (int)Math.Round(100.0 * _Memory / MemoryLimit) : 0; }
+            get { return MemoryLimit > 0 ? (int)Math.Round(100.0 * Memory / MemoryLimit) : 0; }
         }
         #endregion
 
         #region Methods
         /// <summary>
-        /// Adds up the memory that the rules and a non-default preferred symbol take and tells
-        /// the memory display; MemoryExceeded when that is over the limit.
+        /// Tells the memory display that the rules changed; MemoryExceeded when the memory they
+        /// take is over the limit.
         /// </summary>
         public GlobalEnumerations.MDFReturnCodes RefreshMemory()
         {
-            _Memory = Rules.Sum(r => r.MemorySize) + (PreferredSymbol.IsDefault ? 0 : PreferredSymbol.CriteriaMemorySize);
             OnPropertyChanged("Memory", "MemoryRemaining", "MemoryUsedPercent");
-            return _Memory > MemoryLimit ? GlobalEnumerations.MDFReturnCodes.MemoryExceeded : GlobalEnumerations.MDFReturnCodes.Success;
+            return Memory > MemoryLimit ? GlobalEnumerations.MDFReturnCodes.MemoryExceeded : GlobalEnumerations.MDFReturnCodes.Success;
         }
 
         /// <summary>
