@@ -33,10 +33,6 @@ namespace NGSolutionGlobals
         {
             get { return Math.Max(0, MemoryLimit - Memory); }
         }
-        public int MemoryUsedPercent
-        {
-            get { return MemoryLimit > 0 ? (int)Math.Round(100.0 * Memory / MemoryLimit) : 0; }
-        }
         #endregion
 
         #region Methods
@@ -46,7 +42,7 @@ namespace NGSolutionGlobals
         /// </summary>
         public GlobalEnumerations.MDFReturnCodes RefreshMemory()
         {
-            OnPropertyChanged("Memory", "MemoryRemaining", "MemoryUsedPercent");
+            OnPropertyChanged("Memory", "MemoryRemaining");
             return Memory > MemoryLimit ? GlobalEnumerations.MDFReturnCodes.MemoryExceeded : GlobalEnumerations.MDFReturnCodes.Success;
         }
 
@@ -67,13 +63,6 @@ namespace NGSolutionGlobals
             return !PreferredSymbol.IsDefault;
         }
 
-        public MDFParaCat Clone()
-        {
-            MDFParaCat copy = (MDFParaCat)CloneDetached();
-            copy.Rules = new ObservableCollection<MDFRule>(Rules.Select(r => r.Clone()));
-            copy.PreferredSymbol = PreferredSymbol.Clone();
-            return copy;
-        }
         #endregion
     }
 }

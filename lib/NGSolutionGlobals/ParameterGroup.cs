@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace NGSolutionGlobals
 {
@@ -14,11 +13,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public ParameterGroup Clone(Dictionary<string, Parameter> parameters)
-        {
-            return new ParameterGroup { Name = Name, Items = Items.Select(i => i.Clone(parameters)).ToList() };
-        }
-
         public override string ToString()
         {
             return Name;

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace NGSolutionGlobals
 {
     /// <summary>
@@ -18,23 +16,6 @@ namespace NGSolutionGlobals
         #region Properties
         public GlobalEnumerations.NGItemTypes ItemType { get; set; }
         public object Item { get; set; }
-        #endregion
-
-        #region Methods
-        /// <summary>
-        /// Copies the node, taking its parameters from the given (cloned) dictionary.
-        /// </summary>
-        public ParameterItem Clone(Dictionary<string, Parameter> parameters)
-        {
-            ParameterGroup group = Item as ParameterGroup;
-            Parameter param = Item as Parameter;
-            object item = Item;
-            if (group != null)
-                item = group.Clone(parameters);
-            else if (param != null && param.Number != null && parameters.ContainsKey(param.Number))
-                item = parameters[param.Number];
-            return new ParameterItem(ItemType, item);
-        }
         #endregion
     }
 }

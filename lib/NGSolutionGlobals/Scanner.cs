@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace NGSolutionGlobals
 {
@@ -24,24 +23,7 @@ namespace NGSolutionGlobals
         public Dictionary<string, Parameter> RawParameterDictionary { get; set; } = new Dictionary<string, Parameter>();
         public UDIParsingParaCat UdiParameterCat { get; set; }
         public MDFParaCat MDFParameterCat { get; set; }
-        public DLParsingParaCat DLParsingParameterCat { get; set; }
-        #endregion
-
-        #region Methods
-        /// <summary>
-        /// A copy whose parameter values can be edited without touching this configuration.
-        /// The plug-in is shared.
-        /// </summary>
-        public Scanner Clone()
-        {
-            Scanner copy = (Scanner)MemberwiseClone();
-            copy.RawParameterDictionary = RawParameterDictionary.ToDictionary(p => p.Key, p => p.Value.Clone());
-            copy.ScannerParameters = ScannerParameters.Select(i => i.Clone(copy.RawParameterDictionary)).ToList();
-            copy.UdiParameterCat = UdiParameterCat?.Clone();
-            copy.MDFParameterCat = MDFParameterCat?.Clone();
-            copy.DLParsingParameterCat = DLParsingParameterCat?.Clone();
-            return copy;
-        }
+        public DLParsingParaCat DLParsingParameterCat { get; set; } = new DLParsingParaCat();
         #endregion
     }
 }

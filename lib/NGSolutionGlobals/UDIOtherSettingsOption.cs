@@ -23,11 +23,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public UDIOtherSettingsOption Clone()
-        {
-            return (UDIOtherSettingsOption)MemberwiseClone();
-        }
-
         public override string ToString()
         {
             return Name;

@@ -59,14 +59,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public UDIParsingField Clone()
-        {
-            UDIParsingField copy = (UDIParsingField)MemberwiseClone();
-            if (PauseSeperator != null)
-                copy.PauseSeperator = PauseSeperator.Clone();
-            return copy;
-        }
-
         public override string ToString()
         {
             return FieldName;

@@ -83,14 +83,6 @@ namespace NGSolutionGlobals
         {
             get { return Math.Max(0, MemoryLimit - MemoryUsed); }
         }
-        public int MemoryUsedPercent
-        {
-            get { return MemoryLimit > 0 ? (int)Math.Round(100.0 * MemoryUsed / MemoryLimit) : 0; }
-        }
-        public bool IsMemoryExceeded
-        {
-            get { return MemoryUsed > MemoryLimit; }
-        }
         #endregion
 
         #region Methods
@@ -99,7 +91,7 @@ namespace NGSolutionGlobals
         /// </summary>
         private void RefreshMemory()
         {
-            OnPropertyChanged("MemoryUsed", "MemoryRemaining", "MemoryUsedPercent", "IsMemoryExceeded");
+            OnPropertyChanged("MemoryUsed", "MemoryRemaining");
         }
 
         private static void Select(ObservableCollection<UDIOtherSettingsOption> options, int value)
@@ -108,14 +100,6 @@ namespace NGSolutionGlobals
                 option.IsSelected = option.Value == value;
         }
 
-        public UDIParsingParaCat Clone()
-        {
-            UDIParsingParaCat copy = (UDIParsingParaCat)CloneDetached();
-            copy.Fields = new ObservableCollection<UDIParsingField>(Fields.Select(f => f.Clone()));
-            copy.DecimalPointContentOptions = new ObservableCollection<UDIOtherSettingsOption>(DecimalPointContentOptions.Select(o => o.Clone()));
-            copy.DiscardBarcodesOptions = new ObservableCollection<UDIOtherSettingsOption>(DiscardBarcodesOptions.Select(o => o.Clone()));
-            return copy;
-        }
         #endregion
     }
 }

@@ -18,12 +18,5 @@ namespace NGSolutionGlobals
         public int MinValue { get; set; }
         public int MaxValue { get; set; } = 99;
         #endregion
-
-        #region Methods
-        public UDIPauseSeperator Clone()
-        {
-            return (UDIPauseSeperator)CloneDetached();
-        }
-        #endregion
     }
 }
