@@ -70,7 +70,10 @@ namespace NGSolutionGlobals
 
         public enum FirmwareCompareReturnCodes
         {
-            SuccessOlder
+            SuccessOlder,
+            SuccessSame,
+            SuccessNewer,
+            Error
         }
 
         public enum FirmwareDownloadCapabilities
@@ -530,9 +533,9 @@ namespace NGSolutionGlobals
 
         public enum ScannerBluetoothModes
         {
-            Bluetooth,
-            DBPDirect,
-            DBPWeb
+            Bluetooth = 1,
+            DBPWeb = 2,
+            DBPDirect = 3
         }
 
         public enum ScannerCommunicationMode
@@ -555,7 +558,8 @@ namespace NGSolutionGlobals
 
         public enum ScannerPluginFileTypes
         {
-            Firmware
+            Firmware,
+            Defaults
         }
 
         public enum ScannerPluginStatuses

@@ -1,0 +1,4 @@
+namespace NGScannerCommunication
+{
+    public delegate void ConfigureScannersProgressChangedEventHandler(object sender, ConfigureScannersProgressChangedEventArgs e);
+}

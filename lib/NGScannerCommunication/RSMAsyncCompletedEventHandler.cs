@@ -1,0 +1,4 @@
+namespace NGScannerCommunication
+{
+    public delegate void RSMAsyncCompletedEventHandler(object sender, RSMAsyncCompletedEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace NGScannerCommunication
+{
+    public delegate void RSMScannerDiscoveryEventHandler(object sender, RSMScannerDiscoveryArgs e);
+}

@@ -1,0 +1,4 @@
+namespace NGScannerCommunication
+{
+    public delegate void UpdateFirmwareProgressChangedEventHandler(object sender, UpdateFirmwareProgressChangedEventArgs e);
+}
