@@ -542,6 +542,7 @@ namespace NGSolutionGlobals
         {
             USB,
             RS232,
+            Bluetooth,
             RESCUE
         }
 
