@@ -70,7 +70,10 @@ namespace NGSolutionGlobals
 
         public enum FirmwareCompareReturnCodes
         {
-            SuccessOlder
+            SuccessOlder,
+            SuccessSame,
+            SuccessNewer,
+            Error
         }
 
         public enum FirmwareDownloadCapabilities
@@ -512,15 +515,16 @@ namespace NGSolutionGlobals
 
         public enum ScannerBluetoothModes
         {
-            Bluetooth,
-            DBPDirect,
-            DBPWeb
+            Bluetooth = 1,
+            DBPWeb = 2,
+            DBPDirect = 3
         }
 
         public enum ScannerCommunicationMode
         {
             USB,
             RS232,
+            Bluetooth,
             RESCUE
         }
 
@@ -537,7 +541,8 @@ namespace NGSolutionGlobals
 
         public enum ScannerPluginFileTypes
         {
-            Firmware
+            Firmware,
+            Defaults
         }
 
         public enum ScannerPluginStatuses
