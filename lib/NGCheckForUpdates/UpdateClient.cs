@@ -10,7 +10,7 @@ using NGSolutionGlobals;
 namespace NGCheckForUpdates
 {
     /// <summary>
-    /// Reads the update catalog from the URL in the settings (http or file, relative URLs taken from
+    /// Reads the update catalog from the URL in the settings (http or file, a relative URL taken from
     /// the program folder), lists the plug-in versions newer than the installed ones, and installs
     /// the chosen ones by downloading their files into the plug-ins folder.
     /// </summary>
@@ -38,7 +38,7 @@ namespace NGCheckForUpdates
         public List<PluginUpdate> GetUpdates()
         {
             ApplicationManager manager = ApplicationManager.GetManager();
-            _CatalogUri = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), manager.Resources.GetSettingNode(CATALOG_URL_SETTING));
+            _CatalogUri = new Uri(new Uri(Paths.AssemblyFolder + "/"), manager.Resources.GetSettingNode(CATALOG_URL_SETTING));
             XDocument catalog;
             using (WebClient client = new WebClient())
             {
@@ -107,7 +107,7 @@ namespace NGCheckForUpdates
                 }
                 foreach (string file in update.Files)
                 {
-                    string target = Path.Combine(Paths.PluginPath, file);
+                    string target = Path.Combine(Paths.PlugInPath, file);
                     Directory.CreateDirectory(Path.GetDirectoryName(target));
                     File.Copy(Path.Combine(staging, file), target, true);
                 }
