@@ -38,7 +38,7 @@ namespace NGDialogs
         #endregion
 
         #region Timers
-        private const string SETTINGS = "/appconfig/settings/firmware-update/";
+        private const string SETTINGS = "/appconfig/settings/firmware-update/timers/";
         private readonly DispatcherTimer rebootTimer, resetTimer, autoConfigTimer, btWaitTimer, directBTTimer;
 
         public ScannerUpdateData()
@@ -92,15 +92,15 @@ namespace NGDialogs
             TimeoutMessage = String.Empty;
         }
 
-        public void StartRebootTimer() { StartTimer(rebootTimer, "reboot-timeout"); }
+        public void StartRebootTimer() { StartTimer(rebootTimer, "reboot"); }
         public void StopRebootTimer() { StopTimer(rebootTimer); }
-        public void StartResetTimer() { StartTimer(resetTimer, "reset-timeout"); }
+        public void StartResetTimer() { StartTimer(resetTimer, "reset"); }
         public void StopResetTimer() { StopTimer(resetTimer); }
-        public void StartAutoConfigTimer() { StartTimer(autoConfigTimer, "auto-config-delay"); }
+        public void StartAutoConfigTimer() { StartTimer(autoConfigTimer, "auto-config"); }
         public void StopAutoConfigTimer() { StopTimer(autoConfigTimer); }
-        public void StartBTScannerWaitTimer() { StartTimer(btWaitTimer, "bluetooth-wait-timeout"); }
+        public void StartBTScannerWaitTimer() { StartTimer(btWaitTimer, "bluetooth-wait"); }
         public void StopBTScannerWaitTimer() { StopTimer(btWaitTimer); }
-        public void StartDirectBTPairingTimer() { StartTimer(directBTTimer, "direct-bluetooth-pairing-timeout"); }
+        public void StartDirectBTPairingTimer() { StartTimer(directBTTimer, "directbt-pairing"); }
         public void StopDirectBTPairingTimer() { StopTimer(directBTTimer); }
         #endregion
 

@@ -114,7 +114,11 @@ namespace NGDialogs
             }
             else
             {
-                OpenFileDialog dialog = new OpenFileDialog { Filter = "Configuration files|*.*" };
+                OpenFileDialog dialog = new OpenFileDialog
+                {
+                    InitialDirectory = Paths.ConfigurationPath,
+                    Filter = "Configuration files|*" + Paths.GetSetting("/appconfig/settings/file/configuration/extension")
+                };
                 if (dialog.ShowDialog() == true)
                 {
                     ConfigurationFile = dialog.FileName;
