@@ -50,30 +50,30 @@ namespace NGReporter
 
         #region Save
         /// <summary>
-        /// Writes the last report as rich text: its heading, then one line per row.
+        /// Writes a report as rich text: its heading, then one line per row.
         /// </summary>
-        public void SaveAsRtf(string fileName, string subtitle)
+        public static void WriteRtf(ReportContent content, string fileName, string subtitle)
         {
             StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\fs20 ");
-            rtf.Append(@"{\b\fs32 ").Append(Escape(Content.Title)).Append(@"}\par ");
-            foreach (string line in new[] { Content.ConfigName, subtitle }.Where(s => !string.IsNullOrEmpty(s)))
+            rtf.Append(@"{\b\fs32 ").Append(Escape(content.Title)).Append(@"}\par ");
+            foreach (string line in new[] { content.ConfigName, subtitle }.Where(s => !string.IsNullOrEmpty(s)))
                 rtf.Append(Escape(line)).Append(@"\par ");
             rtf.Append(@"\par ");
-            if (Content.Columns.Length > 0)
-                rtf.Append(@"{\b ").Append(string.Join(@"\tab ", Content.Columns.Select(Escape))).Append(@"}\par ");
-            foreach (string[] row in Content.Rows)
+            if (content.Columns.Length > 0)
+                rtf.Append(@"{\b ").Append(string.Join(@"\tab ", content.Columns.Select(Escape))).Append(@"}\par ");
+            foreach (string[] row in content.Rows)
                 rtf.Append(string.Join(@"\tab ", row.Select(Escape))).Append(@"\par ");
             rtf.Append("}");
             File.WriteAllText(fileName, rtf.ToString(), Encoding.ASCII);
         }
 
         /// <summary>
-        /// Writes the last report's rows as comma-separated values, headed by its columns.
+        /// Writes a report's rows as comma-separated values, headed by its columns.
         /// </summary>
-        public void SaveAsCsv(string fileName)
+        public static void WriteCsv(ReportContent content, string fileName)
         {
             StringBuilder csv = new StringBuilder();
-            foreach (string[] row in new[] { Content.Columns }.Concat(Content.Rows))
+            foreach (string[] row in new[] { content.Columns }.Concat(content.Rows))
                 csv.AppendLine(string.Join(",", row.Select(CsvCell)));
             File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
         }
