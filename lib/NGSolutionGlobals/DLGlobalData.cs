@@ -9,6 +9,7 @@ namespace NGSolutionGlobals
     {
         #region Properties
         public ObservableCollection<DLParsingField> GenderOptions { get; set; } = new ObservableCollection<DLParsingField>();
+        public ObservableCollection<DLParsingField> DateOptions { get; set; } = new ObservableCollection<DLParsingField>();
         #endregion
     }
 }
