@@ -9,7 +9,9 @@ namespace NGSolutionGlobals
     {
         public enum BTScannerSearch
         {
-            READ_DEVICE_ID
+            CANCEL,
+            READ_DEVICE_ID,
+            SCANNER_CONNECTED
         }
 
         public enum CheckForUpdatesType
