@@ -169,6 +169,7 @@ namespace NGSolutionGlobals
 
         public enum MDFReturnCodes
         {
+            Success,
             MemoryExceeded
         }
 
@@ -428,11 +429,13 @@ namespace NGSolutionGlobals
 
         public enum NGItemTypes
         {
+            PARAMETER,
             PARAMETER_GROUP
         }
 
         public enum PluginStates
         {
+            PluginCurrent,
             PluginOutdated
         }
 
@@ -518,11 +521,14 @@ namespace NGSolutionGlobals
 
         public enum ScannerCommunicationMode
         {
+            USB,
+            RS232,
             RESCUE
         }
 
         public enum ScannerObjectStates
         {
+            Valid,
             ConfigFileNotSupported,
             ConfigInvalid,
             OutdatedPlugin,
@@ -538,6 +544,7 @@ namespace NGSolutionGlobals
 
         public enum ScannerPluginStatuses
         {
+            Idle,
             Busy
         }
 
