@@ -72,7 +72,10 @@ namespace NGSolutionGlobals
 
         public enum FirmwareCompareReturnCodes
         {
-            SuccessOlder
+            SuccessOlder,
+            SuccessSame,
+            SuccessNewer,
+            Error
         }
 
         public enum FirmwareDownloadCapabilities
@@ -514,9 +517,9 @@ namespace NGSolutionGlobals
 
         public enum ScannerBluetoothModes
         {
-            Bluetooth,
-            DBPDirect,
-            DBPWeb
+            Bluetooth = 1,
+            DBPWeb = 2,
+            DBPDirect = 3
         }
 
         public enum ScannerCommunicationMode
@@ -539,7 +542,8 @@ namespace NGSolutionGlobals
 
         public enum ScannerPluginFileTypes
         {
-            Firmware
+            Firmware,
+            Defaults
         }
 
         public enum ScannerPluginStatuses
