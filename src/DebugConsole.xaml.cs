@@ -1,15 +1,15 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Xml;
-using NGApplicationManager;
+using System.Windows.Threading;
 using NGSolutionGlobals;
 
 namespace NGDialogs
 {
     /// <summary>
-    /// Shows the program's log file, whose path the settings hold.
+    /// Shows the program's trace output and the data binding messages while it is open.
     /// </summary>
     public partial class DebugConsole : UserControl
     {
@@ -19,43 +19,53 @@ namespace NGDialogs
         public event LoadDialogTitleValueDelegate LoadDialogTitleValue;
         #endregion
 
+        private readonly StringWriter _Log = new StringWriter();
+        private readonly TextWriterTraceListener _Listener;
+        private readonly DispatcherTimer _Timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
+
         #region #### METHODS ####
         public DebugConsole()
         {
             InitializeComponent();
-            LoadLog();
-            Loaded += (s, e) => LoadDialogTitleValue?.Invoke(tbkTitle.Text);
+            _Listener = new TextWriterTraceListener(_Log);
+            Trace.Listeners.Add(_Listener);
+            PresentationTraceSources.DataBindingSource.Listeners.Add(_Listener);
+            PresentationTraceSources.DataBindingSource.Switch.Level = SourceLevels.Warning;
+            _Timer.Tick += (s, e) => ShowLog();
+            Loaded += (s, e) => { LoadDialogTitleValue?.Invoke(tbkTitle.Text); _Timer.Start(); };
+            Unloaded += (s, e) => StopListening();
         }
 
         /// <summary>
-        /// Reads the log file again and scrolls to its end.
+        /// Shows what was written since the console opened, scrolled to the end.
         /// </summary>
-        private void LoadLog()
+        private void ShowLog()
         {
-            XmlNode node = ApplicationManager.GetManager().Resources.GetSettingNode("/appconfig/settings/file/log/path");
-            string path = node == null ? string.Empty : Environment.ExpandEnvironmentVariables(node.InnerText);
-            tbkLogFile.Text = path;
-            try
+            _Listener.Flush();
+            string text = _Log.ToString();
+            if (text.Length != txtLog.Text.Length)
             {
-                using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                {
-                    txtLog.Text = reader.ReadToEnd();
-                }
+                txtLog.Text = text;
+                txtLog.ScrollToEnd();
             }
-            catch (Exception ex)
-            {
-                txtLog.Text = ex.Message;
-            }
-            txtLog.ScrollToEnd();
         }
 
-        private void btnRefresh_Click(object sender, RoutedEventArgs e)
+        private void StopListening()
         {
-            LoadLog();
+            _Timer.Stop();
+            Trace.Listeners.Remove(_Listener);
+            PresentationTraceSources.DataBindingSource.Listeners.Remove(_Listener);
+        }
+
+        private void btnClear_Click(object sender, RoutedEventArgs e)
+        {
+            _Log.GetStringBuilder().Clear();
+            txtLog.Clear();
         }
 
         private void btnClose_Click(object sender, RoutedEventArgs e)
         {
+            StopListening();
             NGDialogsRoutedEventArgs newEventArgs = new NGDialogsRoutedEventArgs();
             newEventArgs.NGDialogReturnObject = new NGDialogsRoutedEventSource(GlobalEnumerations.LoadDialogType.DebugConsoleNG, GlobalEnumerations.ConfigDialogAction.Cancel, null);
             newEventArgs.RoutedEvent = NGDialogsRoutedEvents.NGDialogsRoutedEvent;

@@ -4,12 +4,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
-using NGApplicationManager;
+using NGSolutionGlobals;
 
 namespace NGDialogs
 {
     /// <summary>
-    /// Shows every value of the program's settings file for editing and writes the changes back.
+    /// Shows every value of the program's settings for editing and writes the changes back to its file.
     /// </summary>
     public partial class Preferences : UserControl
     {
@@ -45,7 +45,7 @@ namespace NGDialogs
         public void LoadPreferencesContent()
         {
             _Saved.Clear();
-            XmlNode root = ApplicationManager.GetManager().Resources.GetSettingNode("/appconfig");
+            XmlNode root = Paths.Settings.DocumentElement;
             List<KeyValuePair<string, XmlNode>> items = new List<KeyValuePair<string, XmlNode>>();
             if (root != null)
             {
@@ -68,7 +68,7 @@ namespace NGDialogs
         {
             try
             {
-                ApplicationManager.GetManager().Resources.SaveSettings();
+                Paths.SaveSettings();
                 foreach (XmlNode node in _Saved.Keys.ToList())
                     _Saved[node] = node.InnerText;
                 tbkError.Visibility = Visibility.Collapsed;

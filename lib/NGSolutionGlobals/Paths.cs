@@ -39,6 +39,22 @@ namespace NGSolutionGlobals
         }
 
         /// <summary>
+        /// The settings document, which the preferences panel edits.
+        /// </summary>
+        public static XmlDocument Settings
+        {
+            get { return _Settings.Value; }
+        }
+
+        /// <summary>
+        /// Writes the settings document back to its file.
+        /// </summary>
+        public static void SaveSettings()
+        {
+            _Settings.Value.Save(Path.Combine(AssemblyFolder, SettingsFileName));
+        }
+
+        /// <summary>
         /// The full path of the folder named by the settings node at the XPath, created if missing.
         /// </summary>
         public static string GetFolder(string xpath)
