@@ -134,7 +134,8 @@ namespace ScannerStandIn
 
         /// <summary>
         /// Restarts the scanner: it and the cordless scanners behind it disconnect, then it comes back
-        /// running the staged firmware, and its cordless scanners reconnect a little later.
+        /// running the staged firmware, and its cordless scanners reconnect a little later (announced with
+        /// their cradle, which now lists them again).
         /// </summary>
         public DeviceResult Reboot(int id)
         {
@@ -160,9 +161,9 @@ namespace ScannerStandIn
             Raise(Removed, gone);
             Task.Delay(device.RebootMs).ContinueWith(t =>
             {
-                Reconnect(gone.Where(d => d == device));
+                Reconnect(gone.Where(d => d == device), null);
                 Thread.Sleep(_ReconnectMs);
-                Reconnect(gone.Where(d => d != device));
+                Reconnect(gone.Where(d => d != device), device);
             });
             return DeviceResult.Ok;
         }
@@ -341,7 +342,7 @@ namespace ScannerStandIn
             }
         }
 
-        private void Reconnect(IEnumerable<StandInDevice> devices)
+        private void Reconnect(IEnumerable<StandInDevice> devices, StandInDevice cradle)
         {
             StandInDevice[] back;
             lock (_Sync)
@@ -352,7 +353,7 @@ namespace ScannerStandIn
                     d.Connected = true;
                 }
             }
-            Raise(Arrived, back);
+            Raise(Arrived, back.Length > 0 && cradle != null && cradle.Connected ? back.Concat(new[] { cradle }).ToArray() : back);
         }
 
         private void Raise(Action<StandInDevice[]> handler, StandInDevice[] devices)
