@@ -64,16 +64,24 @@ namespace NGScannerCommunication
         }
 
         /// <summary>
-        /// Lists the connected scanners on a worker thread and reports them through ScannersFound.
+        /// Lists the connected scanners on a worker thread and reports them through ScannersFound, unless
+        /// CancelAsync was called with the user state meanwhile.
         /// </summary>
         public void GetLocalScannersAsync(object userState)
         {
-            SynchronizationContext context = SynchronizationContext.Current ?? _Context;
-            ThreadPool.QueueUserWorkItem(state =>
-            {
-                RSMScannerDiscoveryArgs args = new RSMScannerDiscoveryArgs(GetLocalScanners().ToArray());
-                context.Post(o => ScannersFound?.Invoke(this, args), null);
-            });
+            RSMScanner[] found = null;
+            Run(userState, SynchronizationContext.Current ?? _Context, cancelled =>
+                {
+                    found = GetLocalScanners().ToArray();
+                    return cancelled() ? DeviceResult.Cancelled : DeviceResult.Ok;
+                },
+                status =>
+                {
+                    if (status == RSMStatus.ERR_NONE)
+                    {
+                        ScannersFound?.Invoke(this, new RSMScannerDiscoveryArgs(found, userState));
+                    }
+                });
         }
         #endregion
 
@@ -184,7 +192,7 @@ namespace NGScannerCommunication
         private void RaiseDiscovery(RSMScannerDiscoveryEventHandler handler, StandInDevice[] devices)
         {
             StandInDevice[] known = devices.Concat(_Devices.Connected()).ToArray();
-            RSMScannerDiscoveryArgs args = new RSMScannerDiscoveryArgs(devices.Select(d => ToRSMScanner(d, known)).ToArray());
+            RSMScannerDiscoveryArgs args = new RSMScannerDiscoveryArgs(devices.Select(d => ToRSMScanner(d, known)).ToArray(), null);
             _Context.Post(o => handler?.Invoke(this, args), null);
         }
 
