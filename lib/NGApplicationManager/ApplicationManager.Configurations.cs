@@ -173,7 +173,6 @@ namespace NGApplicationManager
             configuration.IsMDFSupported = configuration.RawParameterDictionary.ContainsKey(MulticodeParameter);
             configuration.MDFParameterCat = new MDFParaCat { IsValid = configuration.IsMDFSupported, MemoryLimit = (int?)defaults.Attribute("mdf-memory") ?? 0 };
             configuration.UdiParameterCat = new UDIParsingParaCat();
-            configuration.DLParsingParameterCat = new DLParsingParaCat();
             configuration.State = GlobalEnumerations.ScannerObjectStates.Valid;
             return configuration;
         }
