@@ -10,9 +10,9 @@ using NGSolutionGlobals;
 namespace NGCheckForUpdates
 {
     /// <summary>
-    /// Reads the update catalog from the URL in the settings (http or file, a relative URL taken from
-    /// the program folder), lists the plug-in versions newer than the installed ones, and installs
-    /// the chosen ones by downloading their files into the plug-ins folder.
+    /// Reads the update catalog from the URL in the settings (http or file; a relative URL is taken from
+    /// the program folder), lists its plug-in versions that are newer than the installed ones, and
+    /// installs a chosen one: its files into the plug-in's folder and its version into the plugin.xml there.
     /// </summary>
     public class UpdateClient
     {
@@ -22,7 +22,7 @@ namespace NGCheckForUpdates
         private Uri _CatalogUri;
         private volatile bool _Cancelled;
 
-        /// <param name="info">Limits the check to the plug-ins of info.Model; null checks every plug-in.</param>
+        /// <param name="info">Limits the check to the plug-in of info.Model; null checks every installed plug-in.</param>
         public UpdateClient(CheckForUpdatesInfo info)
         {
             _Info = info;
@@ -31,9 +31,8 @@ namespace NGCheckForUpdates
 
         #region Public methods
         /// <summary>
-        /// The catalog's plug-in versions that support the model (when one is given) and whose
-        /// firmware is neither installed nor older than the newest installed version of the plug-in.
-        /// Throws WebException when the catalog cannot be read.
+        /// The catalog's versions for the model (when one is given) whose plug-in is installed and whose
+        /// firmware is newer than the plug-in's latest. Throws when the catalog cannot be read.
         /// </summary>
         public List<PluginUpdate> GetUpdates()
         {
@@ -46,79 +45,72 @@ namespace NGCheckForUpdates
             }
 
             List<PluginUpdate> updates = new List<PluginUpdate>();
-            foreach (XElement entry in catalog.Root.Elements("plugin"))
+            foreach (XElement version in catalog.Root.Elements("plugin").Elements("version"))
             {
-                PluginUpdate update = new PluginUpdate
-                {
-                    PluginName = (string)entry.Attribute("name"),
-                    Firmware = (string)entry.Attribute("firmware"),
-                    FirmwareDisplayName = (string)entry.Attribute("display"),
-                    RestartRequired = (bool?)entry.Attribute("restart") ?? false,
-                    ReleaseNotes = ((string)entry.Element("notes") ?? String.Empty).Trim()
-                };
-                update.Models.AddRange(entry.Elements("model").Select(m => m.Value));
-                update.Files.AddRange(entry.Elements("file").Select(f => (string)f.Attribute("path")));
-                if (_Info != null && !String.IsNullOrEmpty(_Info.Model) && !update.Models.Contains(_Info.Model))
+                List<string> models = version.Elements("model").Select(m => m.Value).ToList();
+                string model = _Info != null && !String.IsNullOrEmpty(_Info.Model) ? _Info.Model : models.FirstOrDefault();
+                ScannerPlugIn installed = model == null || !models.Contains(model) ? null
+                    : manager.GetSupportedPlugin(new RSMScanner(model, String.Empty, IPAddress.Loopback));
+                if (installed == null || manager.CompareFirmware((string)version.Attribute("firmware"), installed.LatestPlugIn.Firmware)
+                    != GlobalEnumerations.FirmwareCompareReturnCodes.SuccessNewer)
                 {
                     continue;
                 }
-
-                List<ScannerPlugInVersion> installed = manager.PlugIns
-                    .SelectMany(p => p.Versions)
-                    .Where(v => v.PluginName == update.PluginName).ToList();
-                if (installed.Any(v => v.Firmware == update.Firmware))
+                updates.Add(new PluginUpdate
                 {
-                    continue;
-                }
-                ScannerPlugInVersion newest = installed.FirstOrDefault(v => installed.All(o => o == v
-                    || manager.CompareFirmware(v.Firmware, o.Firmware) != GlobalEnumerations.FirmwareCompareReturnCodes.SuccessOlder));
-                if (newest != null && manager.CompareFirmware(update.Firmware, newest.Firmware) == GlobalEnumerations.FirmwareCompareReturnCodes.SuccessOlder)
-                {
-                    continue;
-                }
-                update.InstalledFirmware = newest == null ? String.Empty : newest.FirmwareDisplayName;
-                updates.Add(update);
+                    PluginName = (string)version.Attribute("name"),
+                    FirmwareDisplayName = (string)version.Attribute("display"),
+                    InstalledFirmware = installed.LatestPlugIn.FirmwareDisplayName,
+                    ReleaseNotes = (string)version.Element("notes"),
+                    RestartRequired = (bool?)version.Attribute("restart") ?? false,
+                    Folder = (string)version.Parent.Attribute("folder"),
+                    Version = version
+                });
             }
             return updates;
         }
 
         /// <summary>
-        /// Downloads the update's files from beside the catalog into the plug-ins folder. The files
-        /// go to a temporary folder first and are moved in only once all have arrived, so a failed
-        /// or cancelled install leaves the plug-ins folder as it was. Returns false when cancelled.
+        /// Downloads the version's files from the catalog's folder of the plug-in into a temporary
+        /// folder, and only once all have arrived copies them into the plug-in's folder and adds the
+        /// version to its plugin.xml (replacing one with the same firmware). Returns false when
+        /// cancelled before that.
         /// </summary>
         public bool Install(PluginUpdate update)
         {
             string staging = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            List<string> files = update.Version.Elements("file").Select(f => f.Value).ToList();
             try
             {
+                Directory.CreateDirectory(staging);
                 using (WebClient client = new WebClient())
                 {
-                    foreach (string file in update.Files)
+                    foreach (string file in files)
                     {
                         if (_Cancelled)
                         {
                             return false;
                         }
-                        string target = Path.Combine(staging, file);
-                        Directory.CreateDirectory(Path.GetDirectoryName(target));
-                        client.DownloadFile(new Uri(_CatalogUri, file), target);
+                        client.DownloadFile(new Uri(_CatalogUri, update.Folder + "/" + file), Path.Combine(staging, file));
                     }
                 }
-                foreach (string file in update.Files)
+                string folder = Path.Combine(Paths.PlugInPath, update.Folder);
+                foreach (string file in files)
                 {
-                    string target = Path.Combine(Paths.PlugInPath, file);
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(staging, file), target, true);
+                    File.Copy(Path.Combine(staging, file), Path.Combine(folder, file), true);
                 }
+                string plugInFile = Path.Combine(folder, ApplicationManager.PlugInFileName);
+                XDocument plugIn = XDocument.Load(plugInFile);
+                XElement version = new XElement(update.Version);
+                version.SetAttributeValue("restart", null);
+                plugIn.Root.Elements("version").Where(v => (string)v.Attribute("firmware") == (string)version.Attribute("firmware")).Remove();
+                plugIn.Root.Add(version);
+                plugIn.Save(plugInFile);
                 return true;
             }
             finally
             {
-                if (Directory.Exists(staging))
-                {
-                    Directory.Delete(staging, true);
-                }
+                Directory.Delete(staging, true);
             }
         }
 
