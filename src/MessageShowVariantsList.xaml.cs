@@ -14,7 +14,7 @@ namespace NGDialogs
         public MessageShowVariantsList(Parameter parameter, Dictionary<String, Parameter> variants)
         {
             InitializeComponent();
-            runParameter.Text = parameter?.Name;
+            runParameter.Text = parameter.Name;
             lvVariants.ItemsSource = variants;
         }
 
