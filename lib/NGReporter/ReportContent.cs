@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Media;
 
 namespace NGReportGen
 {
@@ -11,7 +10,8 @@ namespace NGReportGen
     {
         public string Title { get; set; } = string.Empty;
         public string ConfigName { get; set; } = string.Empty;
-        public ImageSource HeaderImage { get; set; }
+        /// <summary>Path of the picture printed in the heading.</summary>
+        public string HeaderImage { get; set; }
         /// <summary>Column headings of the rows.</summary>
         public string[] Columns { get; set; } = new string[0];
         public List<string[]> Rows { get; } = new List<string[]>();

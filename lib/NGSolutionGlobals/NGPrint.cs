@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Documents;
-using System.Windows.Media;
 
 namespace NGSolutionGlobals
 {
@@ -32,7 +31,8 @@ namespace NGSolutionGlobals
         #region Report data
         public GlobalEnumerations.ReportTypes BarcodeReportType { get; set; }
         public string ConfigName { get; set; }
-        public ImageSource HeaderImage { get; set; }
+        /// <summary>Path of the picture printed in the report heading.</summary>
+        public string HeaderImage { get; set; }
         /// <summary>The report is for a basic cable that reads only Code 128.</summary>
         public bool CableBasicReport { get; set; }
         /// <summary>The report holds the image settings, which need PDF417.</summary>

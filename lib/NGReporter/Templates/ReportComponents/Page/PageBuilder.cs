@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -105,10 +106,10 @@ namespace NGReportGen.Templates.ReportComponents.Page
         private void AddHeading(ReportContent content)
         {
             double imageWidth = 0;
-            if (content.HeaderImage != null)
+            if (File.Exists(content.HeaderImage))
             {
                 imageWidth = 96;
-                Image image = new Image { Source = content.HeaderImage, Width = imageWidth, Height = imageWidth, Stretch = Stretch.Uniform };
+                Image image = new Image { Source = new BitmapImage(new Uri(Path.GetFullPath(content.HeaderImage))), Width = imageWidth, Height = imageWidth, Stretch = Stretch.Uniform };
                 Place(image, Usable - imageWidth, imageWidth);
             }
             TextBlock title = Text(content.Title, 20, true, Usable - imageWidth);
