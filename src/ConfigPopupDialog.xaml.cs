@@ -842,7 +842,7 @@ namespace NGDialogs
                     case GlobalEnumerations.LoadDialogType.ReportBarCode1D:
                         NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab,
                          NGHelp.HelpScreenState.HelpScreenDiagReportBarCode1D);
-                        BarCodePrintoutContent repBarcode1d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.Code128BarCode);
+                        BarCodePrintoutContent repBarcode1d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport);
                         repBarcode1d.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode1d.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(repBarcode1d);
@@ -850,7 +850,7 @@ namespace NGDialogs
                     case GlobalEnumerations.LoadDialogType.ReportBarCode1DUSBOPOS:
                         NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab,
                          NGHelp.HelpScreenState.HelpScreenDiagReportBarCode1D);
-                        BarCodePrintoutContent repBarcode1dUSBOPOS = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.Code128BarCode, true);
+                        BarCodePrintoutContent repBarcode1dUSBOPOS = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport, true);
                         repBarcode1dUSBOPOS.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode1dUSBOPOS.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(repBarcode1dUSBOPOS);  
@@ -858,7 +858,7 @@ namespace NGDialogs
                     case GlobalEnumerations.LoadDialogType.ReportBarCode1DPDF417:
                         NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab,
                         NGHelp.HelpScreenState.HelpScreenDiagReportBarCode1D);
-                        BarCodePrintoutContent repBarcode1dOPOSpDF417 = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.Code128BarCode, false, true);
+                        BarCodePrintoutContent repBarcode1dOPOSpDF417 = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport, false, true);
                         repBarcode1dOPOSpDF417.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode1dOPOSpDF417.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(repBarcode1dOPOSpDF417);  
@@ -866,7 +866,7 @@ namespace NGDialogs
                     case GlobalEnumerations.LoadDialogType.ReportBarCode2D:
                         NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab,
                         NGHelp.HelpScreenState.HelpScreenDiagReportBarCode2D);
-                        BarCodePrintoutContent repBarcode2d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.PDF417BarCode);
+                        BarCodePrintoutContent repBarcode2d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport);
                         repBarcode2d.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode2d.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(repBarcode2d);
@@ -1058,13 +1058,13 @@ namespace NGDialogs
                         gdChildContainer.Children.Add(TemplateLoaded);
                         break;
                     case GlobalEnumerations.LoadDialogType.ReportScannerConfigSummary:
-                        BarCodePrintoutContent repScannerConfigSummary = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.ConfigurationSummary);
+                        BarCodePrintoutContent repScannerConfigSummary = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.SummaryReport);
                         repScannerConfigSummary.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repScannerConfigSummary.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         gdChildContainer.Children.Add(repScannerConfigSummary);
                         break;
                     case GlobalEnumerations.LoadDialogType.ReportStatisticsData:
-                        BarCodePrintoutContent repStatData = new BarCodePrintoutContent(DataObject as StatisticsReportData, GlobalEnumerations.ReportTypes.StatisticsDataReport);
+                        BarCodePrintoutContent repStatData = new BarCodePrintoutContent(DataObject as StatisticsReportData, GlobalEnumerations.ReportTypes.StatisticalReport);
                         repStatData.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repStatData.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
                         // The statistics data report is given this window so it can use it
