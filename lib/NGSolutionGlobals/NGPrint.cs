@@ -51,7 +51,8 @@ namespace NGSolutionGlobals
         public int BarcodeTypeListIndex
         {
             get { return _BarcodeTypeListIndex; }
-            set { if (_BarcodeTypeListIndex != value) { _BarcodeTypeListIndex = value; OptionChanged(nameof(BarcodeTypeListIndex)); } }
+            // A combo box clearing its selection sends -1, which names no barcode type.
+            set { if (_BarcodeTypeListIndex != value && value >= 0) { _BarcodeTypeListIndex = value; OptionChanged(nameof(BarcodeTypeListIndex)); } }
         }
 
         /// <summary>The barcode sheet starts with the set-defaults barcode.</summary>
