@@ -43,12 +43,12 @@ namespace NGApplicationManager
 
         /// <summary>
         /// Builds the programming barcodes of the scanner's changed parameters (all of them when
-        /// allParameters) in the chosen barcode type.
+        /// allParameters or when the binder asks for all) in the chosen barcode type.
         /// </summary>
         public void RefreshPrintDialog(Scanner scanner, ref NGPrint binder, bool allParameters)
         {
             int type = binder.BarcodeTypes.IndexOf(binder.BarcodeTypeList[binder.BarcodeTypeListIndex]);
-            Build(ReportContents.ProgrammingBarcodes(scanner, type > 0, type == 2, allParameters,
+            Build(ReportContents.ProgrammingBarcodes(scanner, type > 0, type == 2, allParameters || binder.ShowAllParameters,
                 binder.BarcodeLayoutResetToDefaults, binder.ShowParameterNames), binder);
         }
 
@@ -76,7 +76,7 @@ namespace NGApplicationManager
 
         public void PrintSummaryBarcodeReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveSummaryReport(string fileName)
@@ -98,7 +98,7 @@ namespace NGApplicationManager
 
         public void PrintStagingReport(ref NGPrint binder)
         {
-            Print(binder.Document, false, BarcodeReportObj.Content.Title);
+            Print(binder.Document, false, LastTitle);
         }
 
         public void SaveStagingReport(string fileName)
@@ -119,7 +119,7 @@ namespace NGApplicationManager
 
         public void PrintStagingScannerListReport(ref NGPrint binder)
         {
-            Print(binder.Document, false, BarcodeReportObj.Content.Title);
+            Print(binder.Document, false, LastTitle);
         }
 
         public void SaveStagingScannerListReport(string fileName)
@@ -140,7 +140,7 @@ namespace NGApplicationManager
 
         public void PrintOnlineStagingScannerListReport(ref NGPrint binder)
         {
-            Print(binder.Document, false, BarcodeReportObj.Content.Title);
+            Print(binder.Document, false, LastTitle);
         }
 
         public void SaveOnlineStagingScannerListReport(string fileName)
@@ -161,7 +161,7 @@ namespace NGApplicationManager
 
         public void PrintOfflineStagingScannerListReport(ref NGPrint binder)
         {
-            Print(binder.Document, false, BarcodeReportObj.Content.Title);
+            Print(binder.Document, false, LastTitle);
         }
 
         public void SaveOfflineStagingScannerListReport(string fileName)
@@ -183,7 +183,7 @@ namespace NGApplicationManager
 
         public void PrintDataViewReport(ref NGPrint binder)
         {
-            Print(binder.Document, false, BarcodeReportObj.Content.Title);
+            Print(binder.Document, false, LastTitle);
         }
 
         public void SaveDataViewReport(string fileName)
@@ -227,7 +227,7 @@ namespace NGApplicationManager
 
         public void PrintSingleBarcodeReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveSingleBarcodeReport(string fileName)
@@ -249,7 +249,7 @@ namespace NGApplicationManager
 
         public void PrintSMSBarcodeReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveSMSReport(string fileName)
@@ -269,7 +269,7 @@ namespace NGApplicationManager
 
         public void PrintDLParsingReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveDLParsingReport(string fileName)
@@ -289,7 +289,7 @@ namespace NGApplicationManager
 
         public void PrintUDIParsingReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveUDIParsingReport(string fileName)
@@ -309,7 +309,7 @@ namespace NGApplicationManager
 
         public void PrintBiOpticReport(ref NGPrint binder)
         {
-            Print(binder.Document, binder.Landscape, BarcodeReportObj.Content.Title);
+            Print(binder.Document, binder.Landscape, LastTitle);
         }
 
         public void SaveBiOpticReport(string fileName)
@@ -335,6 +335,12 @@ namespace NGApplicationManager
         {
             binder.BarcodeTypes.Clear();
             binder.BarcodeTypes.AddRange(types);
+        }
+
+        /// <summary>Title of the last report built, named in the print queue.</summary>
+        private string LastTitle
+        {
+            get { return BarcodeReportObj.Content?.Title ?? string.Empty; }
         }
 
         private static string TypeName(int barcodeType)

@@ -22,7 +22,7 @@ namespace NGReportGen
         /// <summary>
         /// Programming barcodes, one per parameter whose value differs from its default (every
         /// parameter when allParameters), or, when combined, every raw parameter packed into as
-        /// few PDF417 barcodes as fit.
+        /// few PDF417 barcodes as fit, with the data formatting, UDI and DL parsing rules.
         /// </summary>
         public static ReportContent ProgrammingBarcodes(Scanner scanner, bool pdf417, bool combined, bool allParameters,
             bool resetToDefaults, bool showNames)
@@ -40,7 +40,7 @@ namespace NGReportGen
             if (combined)
             {
                 List<string> settings = scanner.RawParameterDictionary.Values
-                    .Where(p => allParameters || IsChanged(p)).Select(Setting).ToList();
+                    .Where(p => allParameters || IsChanged(p)).Select(Setting).Concat(RuleSettings(scanner)).ToList();
                 string chunk = string.Empty;
                 int first = 1;
                 for (int i = 0; i < settings.Count; i++)
@@ -234,6 +234,20 @@ namespace NGReportGen
                 else if (item.Item is Parameter parameter)
                     yield return new KeyValuePair<string, Parameter>(group, parameter);
             }
+        }
+
+        /// <summary>The rules only a whole-configuration barcode carries: data formatting, UDI and DL parsing.</summary>
+        private static IEnumerable<string> RuleSettings(Scanner scanner)
+        {
+            if (scanner.MDFParameterCat != null)
+            {
+                foreach (MDFRule rule in scanner.MDFParameterCat.Rules)
+                    yield return "MDF:" + rule.Name + ":" + string.Join(",", rule.Actions.Select(a => a.ActionID + "=" + a.Value));
+            }
+            if (scanner.UdiParameterCat != null && !scanner.UdiParameterCat.IsDefault)
+                yield return "UDI:" + string.Join(",", scanner.UdiParameterCat.Fields.Select(f => f.FieldID));
+            if (scanner.DLParsingParameterCat.IsEnabled)
+                yield return "DL:" + string.Join(",", scanner.DLParsingParameterCat.GlobalData.GenderOptions.Select(g => g.Name + "=" + g.Modifier?.Name));
         }
 
         private static void AddParameters(ReportContent content, Scanner scanner, Func<Parameter, bool> filter)
