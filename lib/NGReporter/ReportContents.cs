@@ -210,7 +210,7 @@ namespace NGReportGen
         {
             ReportContent content = new ReportContent
             {
-                Title = Regex.Replace(reportType.ToString(), "(?<=[a-z])(?=[A-Z])", " ").Replace("harcode", "Hard-coded").Replace("barcode", "Barcode"),
+                Title = TitleOf(reportType),
                 Columns = new[] { "Text", "Barcode data" },
                 BarcodeColumn = 1,
                 Pdf417 = pdf417
@@ -221,6 +221,19 @@ namespace NGReportGen
         #endregion
 
         #region Helpers
+        /// <summary>A report type's name as a title: "PairingBarcode" gives "Pairing Barcode".</summary>
+        private static string TitleOf(GlobalEnumerations.ReportTypes reportType)
+        {
+            switch (reportType)
+            {
+                case GlobalEnumerations.ReportTypes.harcodeCorpBullseye: return "Hard-coded Barcode";
+                case GlobalEnumerations.ReportTypes.barcodeAMCodeTables: return "AM Code Tables";
+                case GlobalEnumerations.ReportTypes.barcodePostnetCodeTables: return "Postnet Code Tables";
+                case GlobalEnumerations.ReportTypes.TriggerBarcoderReport: return "Trigger Barcode";
+                default: return Regex.Replace(reportType.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
+            }
+        }
+
         /// <summary>The parameters of a parameter tree, each with the name of its group.</summary>
         private static IEnumerable<KeyValuePair<string, Parameter>> Parameters(IEnumerable<ParameterItem> items, string group)
         {
