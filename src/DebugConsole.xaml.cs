@@ -22,6 +22,7 @@ namespace NGDialogs
         private readonly StringWriter _Log = new StringWriter();
         private readonly TextWriterTraceListener _Listener;
         private readonly DispatcherTimer _Timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
+        private readonly SourceLevels _BindingLevel = PresentationTraceSources.DataBindingSource.Switch.Level;
 
         #region #### METHODS ####
         public DebugConsole()
@@ -55,6 +56,7 @@ namespace NGDialogs
             _Timer.Stop();
             Trace.Listeners.Remove(_Listener);
             PresentationTraceSources.DataBindingSource.Listeners.Remove(_Listener);
+            PresentationTraceSources.DataBindingSource.Switch.Level = _BindingLevel;
         }
 
         private void btnClear_Click(object sender, RoutedEventArgs e)

@@ -74,7 +74,7 @@ namespace NGDialogs
         {
             _Dispatcher.BeginInvoke((Action)(() =>
             {
-                if (_UserState == null)
+                if (_UserState == null || !_UserState.Equals(e.UserState))
                     return;
                 _UserState = null;
                 ApplicationManager.GetManager().RSMControl.ScannersFound -= Rsm_ScannersFound;
