@@ -3,11 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using NGApplicationManager;
 
 namespace NGDialogs
 {
     /// <summary>
-    /// Lists the statistics files of a folder and hands back the ones the user selects.
+    /// Lists the statistics files (the CSV extension of the settings) of a folder and hands back the ones the
+    /// user selects.
     /// </summary>
     public partial class StatisticsImportFiles : UserControl
     {
@@ -30,14 +32,15 @@ namespace NGDialogs
         #endregion
 
         #region #### METHODS ####
-        /// <param name="Folder">the folder whose files are listed</param>
+        /// <param name="Folder">the folder whose statistics files are listed</param>
         public StatisticsImportFiles(string Folder)
         {
             InitializeComponent();
             tbkFolder.Text = Folder;
             if (Directory.Exists(Folder))
             {
-                lstFiles.ItemsSource = new DirectoryInfo(Folder).GetFiles().OrderBy(f => f.Name).ToList();
+                string extension = ApplicationManager.GetManager().Resources.GetSettingNode("/appconfig/settings/file/statistics-CSV/extension");
+                lstFiles.ItemsSource = new DirectoryInfo(Folder).GetFiles("*" + extension).OrderBy(f => f.Name).ToList();
             }
             Loaded += (s, e) => LoadDialogTitleValue?.Invoke(tbkTitle.Text);
         }
