@@ -84,6 +84,14 @@ namespace NGApplicationManager
         }
 
         /// <summary>
+        /// The installed plug-ins, read anew from the plug-ins folder.
+        /// </summary>
+        public List<ScannerPlugIn> PlugIns
+        {
+            get { return ReadPlugIns(); }
+        }
+
+        /// <summary>
         /// Reads every plug-in of the plug-ins folder named in the settings. A version is available when all its
         /// files are there; the newest version by firmware is the plug-in's latest.
         /// </summary>
