@@ -194,10 +194,8 @@ namespace NGDialogs
                 // The listeners are attached before the binder and session exist, but the RSM
                 // events only arrive once an update has started.
                 this.StartListner();
-                CreateBinder();
-                // InitSession replaces the _ActivityData that CreateBinder just created and
-                // counted, so after the first load the report starts with ScannerTotal 0.
                 InitSession();
+                CreateBinder();
                 DisableDSLButtonIfDirectBT();
                 LoadDialogTitleValue(DialogTitle);
             }
@@ -566,7 +564,7 @@ namespace NGDialogs
                     {
 
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigIncompatibleWithFirmware, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigFirmwareIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
                         ucFirmwareForm.UndoSelection(UpdateScannerDataBINDER.ConfigurationType, UpdateScannerDataBINDER.NewConfigurationUri);
@@ -663,7 +661,7 @@ namespace NGDialogs
                     if (ApplicationManager.ApplicationManager.GetManager().PluginScannerCompatibility(((SelectFirmwareItem)SelectFirmware.ReturnDataObject).PlugInVersion, _ScannerObject) == GlobalEnumerations.ConfigurationCompatibilities.NotCompatable)
                     {
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigIncompatibleWithFirmware, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigFirmwareIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
 
@@ -721,7 +719,7 @@ namespace NGDialogs
             }
 
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.InvalidConfigurationFile, FileDisplayName);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenValidationError, FileDisplayName);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -738,7 +736,7 @@ namespace NGDialogs
             }
 
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigurationPluginNotFoundError, FileDisplayName);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenPlugInNotFoundError, FileDisplayName);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -748,7 +746,7 @@ namespace NGDialogs
         {
             Mouse.OverrideCursor = Cursors.Arrow;
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigOutdated, null);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageOutdatedConfigFile, null);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
 
@@ -818,7 +816,7 @@ namespace NGDialogs
             if (appManager.IsC4URunning)
             {
                 MessageDialog m = new MessageDialog();
-                m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.C4UInUseForWindowMode, null);
+                m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesInProgress, null);
                 m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                 m.ShowDialog();
             }
@@ -994,7 +992,7 @@ namespace NGDialogs
         private void ShowConfigurationReadError()
         {
             MessageDialog m = new MessageDialog();
-            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigReadError, null);
+            m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigOpenReadError, null);
             m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
             m.ShowDialog();
         }
@@ -1196,9 +1194,7 @@ namespace NGDialogs
 
                         Scanner.Firmware = UpdateScannerDataBINDER.PlugInVersion.Firmware;
                         RecordActivity(NGDialogsRes.ResettingToDefaults409, this.Scanner.Clone());
-                        // The success is counted here, and UpdateAfterResettoDefault counts it
-                        // again when the scanner returns.
-                        _ActivityData.UpdateSuccessTotal += 1;
+                        // The success is counted by UpdateAfterResettoDefault when the scanner returns.
                         autoEvent.Set();
                     }
                     else
@@ -1417,7 +1413,7 @@ namespace NGDialogs
                         return false;
                     case GlobalEnumerations.ScannerObjectStates.ConfigFileNotSupported:
                         MessageDialog m = new MessageDialog();
-                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ConfigFileNotSupported, null);
+                        m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageConfigIncompatible, null);
                         m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                         m.ShowDialog();
                         _ScannerObject = null;
@@ -1581,7 +1577,7 @@ namespace NGDialogs
                 {
 
                     MessageDialog m = new MessageDialog();
-                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ResetToDefaultWarning, null);
+                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageUpdatingFirmwareSetToDefaults, null);
                     m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                     m.ShowDialog();
                     if (m.ActionType == GlobalEnumerations.MessageActionType.Third)
@@ -1733,7 +1729,7 @@ namespace NGDialogs
                 {
 
                     MessageDialog m = new MessageDialog();
-                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.ResetToDefaultWarning, null);
+                    m.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageUpdatingFirmwareSetToDefaults, null);
                     m.Owner = ApplicationManager.ApplicationManager.GetManager().MainWindowObject as Window;
                     m.ShowDialog();
                     if (m.ActionType == GlobalEnumerations.MessageActionType.Third)

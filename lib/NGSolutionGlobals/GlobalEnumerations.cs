@@ -9,7 +9,9 @@ namespace NGSolutionGlobals
     {
         public enum BTScannerSearch
         {
-            READ_DEVICE_ID
+            CANCEL,
+            READ_DEVICE_ID,
+            SCANNER_CONNECTED
         }
 
         public enum CheckForUpdatesType
@@ -205,19 +207,7 @@ namespace NGSolutionGlobals
         /// </summary>
         public enum MessageDialogType
         {
-            C4UInUseForWindowMode,
-            ConfigFileNotSupported,
-            ConfigIncompatibleWithFirmware,
             ConfigMulticodeViolation,
-            ConfigOutdated,
-            ConfigReadError,
-            ConfigurationPluginNotFoundError,
-            DLParsingNotApplicableParameter,
-            InvalidConfigurationFile,
-            IsPreferencesModified,
-            IsScannerBusyYesNo,
-            LocalPatternMatch,
-            MdfNotApplicable,
             Message123Disabled,
             Message_MDF_Barcode_Report_Warning,
             Message_MDFAddRuleMemoryError,
@@ -437,13 +427,7 @@ namespace NGSolutionGlobals
             MessageUpdatingFirmwareSetToDefaults,
             MessageWarningFirmwareBluetoothRestriction,
             MessageWhatIsHotSwap,
-            NoPlugInForScanner,
-            NoScannerFoundPrintTestBarCode,
-            OneScannerBusy,
-            ResetToDefaultWarning,
-            SharedOperatorOptions,
-            UDIWarningParanthesisInAI,
-            ValidationMDFRellenoEditMemoryExceed
+            OneScannerBusy
         }
 
         public enum NGItemTypes
@@ -539,6 +523,7 @@ namespace NGSolutionGlobals
         {
             USB,
             RS232,
+            Bluetooth,
             RESCUE
         }
 
