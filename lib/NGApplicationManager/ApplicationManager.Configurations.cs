@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -171,10 +172,88 @@ namespace NGApplicationManager
                 configuration.ScannerParameters.Add(new ParameterItem(GlobalEnumerations.NGItemTypes.PARAMETER_GROUP, group));
             }
             configuration.IsMDFSupported = configuration.RawParameterDictionary.ContainsKey(MulticodeParameter);
-            configuration.MDFParameterCat = new MDFParaCat { IsValid = configuration.IsMDFSupported, MemoryLimit = (int?)defaults.Attribute("mdf-memory") ?? 0 };
-            configuration.UdiParameterCat = new UDIParsingParaCat();
+            configuration.MDFParameterCat = new MDFParaCat { IsValid = configuration.IsMDFSupported, MemoryLimit = (int?)defaults.Attribute("mdf-memory") ?? 0, GlobalData = ReadMDF(defaults) };
+            configuration.UdiParameterCat = ReadUDI(defaults);
+            configuration.DLParsingParameterCat.GlobalData = ReadDL(defaults);
             configuration.State = GlobalEnumerations.ScannerObjectStates.Valid;
             return configuration;
+        }
+
+        /// <summary>
+        /// The multicode option lists of a defaults file (its &lt;mdf&gt;), by index.
+        /// </summary>
+        private static MDFGlobalData ReadMDF(XElement defaults)
+        {
+            IEnumerable<XElement> mdf = defaults.Elements("mdf");
+            Func<string, SortedDictionary<int, MDFOption>> options = name => new SortedDictionary<int, MDFOption>(mdf.Elements(name)
+                .ToDictionary(o => (int)o.Attribute("index"), o => new MDFOption((int)o.Attribute("index"), (string)o.Attribute("name"))));
+            return new MDFGlobalData
+            {
+                CodeLengthConditions = options("code-length"),
+                PatternMatchConditions = options("pattern-match"),
+                StringAtPositionOptions = options("string-position"),
+                MaxBarcodeLength = (int?)mdf.Attributes("max-length").FirstOrDefault() ?? 0
+            };
+        }
+
+        /// <summary>
+        /// The UDI parsing category of a defaults file (its &lt;udi&gt;): the common formats, the other settings'
+        /// options with their texts, and those options set to their defaults.
+        /// </summary>
+        private static UDIParsingParaCat ReadUDI(XElement defaults)
+        {
+            IEnumerable<XElement> udi = defaults.Elements("udi");
+            Func<string, ObservableCollection<UDIParsingField>> formats = name => new ObservableCollection<UDIParsingField>(udi.Elements(name)
+                .Select((f, i) => new UDIParsingField((string)f.Attribute("name"), i.ToString(), (string)f.Attribute("type") ?? String.Empty, String.Empty,
+                    GlobalEnumerations.UDIFieldCategories.Constant, "0", null, null, null, String.Empty, String.Empty, String.Empty)));
+            Func<string, string, ObservableCollection<UDIOtherSettingsOption>> options = (name, group) => new ObservableCollection<UDIOtherSettingsOption>(
+                udi.Elements(name).Elements("option").Select(o => new UDIOtherSettingsOption(group, (int)o.Attribute("value"), (string)o.Attribute("name"))));
+            Func<string, string, string> text = (name, attribute) => (string)udi.Elements(name).Attributes(attribute).FirstOrDefault() ?? String.Empty;
+            Func<string, int> defaultOf = name => (int?)udi.Elements(name).Attributes("default").FirstOrDefault() ?? 0;
+
+            UDIParsingParaCat category = new UDIParsingParaCat
+            {
+                DecimalPointContentOptions = options("decimal-point", "DECIMAL_POINT"),
+                DiscardBarcodesOptions = options("discard-barcode", "DISCARD_BARCODE")
+            };
+            category.GlobalData.CommonFormats = new UDICommonFormats
+            {
+                DateFormats = formats("date-format"),
+                DateSeperators = formats("date-separator"),
+                GRAIFormats = formats("grai-format")
+            };
+            UDIGlobalSettings settings = category.GlobalData.GlobalSettings;
+            settings.DiscardBarcodes = new UDIDiscardBarcodesSetting
+            {
+                DiscardBarcodesContentHeading = text("discard-barcode", "heading"),
+                DiscardBarcodesContentDescription = text("discard-barcode", "description"),
+                DiscardBarcodesDefaultValue = defaultOf("discard-barcode")
+            };
+            settings.FieldFormat = new UDIFieldFormatSetting
+            {
+                AIFieldNumberContentHeading = text("ai-number", "heading"),
+                AIFieldNumberContentDescription = text("ai-number", "description"),
+                AIParenthesisContentHeading = text("ai-parenthesis", "heading"),
+                AIParenthesisContentDescription = text("ai-parenthesis", "description"),
+                DecimalPointContentHeading = text("decimal-point", "heading"),
+                DecimalPointContentDescription = text("decimal-point", "description"),
+                DecimalPointDefaultValue = defaultOf("decimal-point")
+            };
+            settings.PrioritizationTime = new UDITimeSetting { ContentHeading = text("prioritization-time", "heading"), ContentDescription = text("prioritization-time", "description") };
+            settings.SessionTimeOut = new UDITimeSetting { ContentHeading = text("session-timeout", "heading"), ContentDescription = text("session-timeout", "description") };
+            category.ReplaceDecimalPointsValue = settings.FieldFormat.DecimalPointDefaultValue;
+            category.DiscardBarcodesNotMatchingWithUdiRuleValue = settings.DiscardBarcodes.DiscardBarcodesDefaultValue;
+            return category;
+        }
+
+        /// <summary>
+        /// The driver's licence format choices of a defaults file (its &lt;dl&gt;).
+        /// </summary>
+        private static DLGlobalData ReadDL(XElement defaults)
+        {
+            Func<string, ObservableCollection<DLParsingField>> options = name => new ObservableCollection<DLParsingField>(
+                defaults.Elements("dl").Elements(name).Select(o => new DLParsingField { Name = (string)o.Attribute("name") }));
+            return new DLGlobalData { GenderOptions = options("gender"), DateOptions = options("date") };
         }
 
         /// <summary>
