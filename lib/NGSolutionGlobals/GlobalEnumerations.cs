@@ -523,6 +523,7 @@ namespace NGSolutionGlobals
         {
             USB,
             RS232,
+            Bluetooth,
             RESCUE
         }
 
