@@ -214,7 +214,8 @@ namespace NGApplicationManager
             UDIParsingParaCat category = new UDIParsingParaCat
             {
                 DecimalPointContentOptions = options("decimal-point", "DECIMAL_POINT"),
-                DiscardBarcodesOptions = options("discard-barcode", "DISCARD_BARCODE")
+                DiscardBarcodesOptions = options("discard-barcode", "DISCARD_BARCODE"),
+                MemoryLimit = (int?)udi.Attributes("memory").FirstOrDefault() ?? 0
             };
             category.GlobalData.CommonFormats = new UDICommonFormats
             {

@@ -19,8 +19,13 @@ namespace NGApplicationManager
         private const string PDF417_CONFIG = "PDF417 (whole configuration)";
         private static readonly string[] BarcodeTypeNames = { CODE128, PDF417, PDF417_CONFIG };
 
-        /// <summary>The report generator every report preview listens to.</summary>
-        public NGReporter.Report BarcodeReportObj { get; } = new NGReporter.Report();
+        private NGReporter.Report _BarcodeReport;
+
+        /// <summary>The report generator every report preview listens to, made when a report first needs it.</summary>
+        public NGReporter.Report BarcodeReportObj
+        {
+            get { return _BarcodeReport ?? (_BarcodeReport = new NGReporter.Report()); }
+        }
         #endregion
 
         #region Programming barcodes

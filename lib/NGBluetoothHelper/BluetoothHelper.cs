@@ -19,10 +19,11 @@ namespace NGBluetoothHelper
         }
 
         /// <summary>
-        /// Draws the pairing value as a Code 128 barcode.
+        /// Draws the pairing value as a Code 128 barcode, with the radio ready to accept the scanners that scan it.
         /// </summary>
         public static WriteableBitmap GetPairingBarcode()
         {
+            HostRadio.AcceptPairing();
             ZXing.Presentation.BarcodeWriter writer = new ZXing.Presentation.BarcodeWriter
             {
                 Format = BarcodeFormat.CODE_128,

@@ -1,4 +1,5 @@
-// Stand-in for the host's Bluetooth radio: its address is read from the stand-in data file.
+// Stand-in for the host's Bluetooth radio: its address is read from the stand-in data file, and the Direct
+// Bluetooth scanners of that file pair with it when it accepts pairings.
 namespace ScannerStandIn
 {
     /// <summary>
@@ -12,6 +13,14 @@ namespace ScannerStandIn
         public static string Address
         {
             get { return StandInDeviceSet.Current.RadioAddress; }
+        }
+
+        /// <summary>
+        /// Makes the radio accept the scanners that scan its pairing barcode.
+        /// </summary>
+        public static void AcceptPairing()
+        {
+            StandInDeviceSet.Current.AcceptPairing();
         }
     }
 }

@@ -251,6 +251,20 @@ namespace ScannerStandIn
             Raise(Removed, gone);
             return result;
         }
+
+        /// <summary>
+        /// The host shows its pairing barcode: the Direct Bluetooth scanners that are not connected scan it and,
+        /// reconnect-ms later, pair with the host radio and connect.
+        /// </summary>
+        public void AcceptPairing()
+        {
+            StandInDevice[] nearby;
+            lock (_Sync)
+            {
+                nearby = _Devices.Where(d => !d.Connected && d.BluetoothMode == "DBPDirect").ToArray();
+            }
+            Task.Delay(_ReconnectMs).ContinueWith(t => Reconnect(nearby, null));
+        }
         #endregion
 
         #region Helpers

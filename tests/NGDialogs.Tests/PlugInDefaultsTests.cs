@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using NGApplicationManager;
 using NGSolutionGlobals;
@@ -28,6 +29,24 @@ namespace NGDialogs.Tests
 
             Assert.Equal(new[] { "M/F", "1/2", "Male/Female" }, scanner.DLParsingParameterCat.GlobalData.GenderOptions.Select(o => o.Name));
             Assert.Equal(4, scanner.DLParsingParameterCat.GlobalData.DateOptions.Count);
+            Assert.Equal(new[] { 1024, 512 }, new[] { scanner.MDFParameterCat.MemoryLimit, udi.MemoryLimit });
+        }
+
+        [Fact]
+        public void PreferredSymbolCriteriaTakeMdfMemoryAgainstTheLimit()
+        {
+            ApplicationManager manager = ApplicationManager.GetManager();
+            MDFParaCat mdf = manager.GetScanner(manager.GetScannerPluginVersion("HH-100", "HHA00-001-R02")).MDFParameterCat;
+            Assert.False(mdf.IsPSSettingChanged());
+            Assert.Equal(0, mdf.Memory);
+
+            mdf.UpdatePSCriteria(new List<int> { 4, 12, 0 }, 5, new List<string> { "AB", "", "" }, 1, 1);
+            Assert.True(mdf.IsPSSettingChanged());
+            Assert.True(mdf.Memory > 0);
+            Assert.Equal(GlobalEnumerations.MDFReturnCodes.Success, mdf.RefreshMemory());
+            mdf.MemoryLimit = mdf.Memory - 1;
+            Assert.Equal(GlobalEnumerations.MDFReturnCodes.MemoryExceeded, mdf.RefreshMemory());
+            Assert.Equal(0, mdf.MemoryRemaining);
         }
     }
 }
