@@ -64,7 +64,7 @@ namespace NGApplicationManager
 
         public void SaveBarcodeReport(string fileName, int barcodeType)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, "Barcode type: " + TypeName(barcodeType));
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, "Barcode type: " + TypeName(barcodeType));
         }
         #endregion
 
@@ -86,7 +86,7 @@ namespace NGApplicationManager
 
         public void SaveSummaryReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -108,7 +108,7 @@ namespace NGApplicationManager
 
         public void SaveStagingReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -129,7 +129,7 @@ namespace NGApplicationManager
 
         public void SaveStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeOnlineStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -150,7 +150,7 @@ namespace NGApplicationManager
 
         public void SaveOnlineStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeOfflineStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -171,7 +171,7 @@ namespace NGApplicationManager
 
         public void SaveOfflineStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
         #endregion
 
@@ -193,7 +193,7 @@ namespace NGApplicationManager
 
         public void SaveDataViewReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -237,7 +237,7 @@ namespace NGApplicationManager
 
         public void SaveSingleBarcodeReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -259,7 +259,7 @@ namespace NGApplicationManager
 
         public void SaveSMSReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeDLParsingReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -279,7 +279,7 @@ namespace NGApplicationManager
 
         public void SaveDLParsingReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeUDIParsingReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -299,7 +299,7 @@ namespace NGApplicationManager
 
         public void SaveUDIParsingReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeBiOpticReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -319,7 +319,7 @@ namespace NGApplicationManager
 
         public void SaveBiOpticReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
