@@ -122,7 +122,7 @@ namespace NGDialogs
             // UDI cases below use them, and each of those cases hosts at most one.
             UDIInformationDialog UDIInfoDialog = new UDIInformationDialog();
             UDIWarningDialog UDIWarnDialog = new UDIWarningDialog();
-            UDIErrorDialog UDIErrDialog = new UDIErrorDialog();
+            UDIInformationDialog UDIErrDialog = new UDIInformationDialog();
             
 
             switch (MessageToShow)
