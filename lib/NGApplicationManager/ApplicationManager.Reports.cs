@@ -19,8 +19,13 @@ namespace NGApplicationManager
         private const string PDF417_CONFIG = "PDF417 (whole configuration)";
         private static readonly string[] BarcodeTypeNames = { CODE128, PDF417, PDF417_CONFIG };
 
-        /// <summary>The report generator every report preview listens to.</summary>
-        public NGReporter.Report BarcodeReportObj { get; } = new NGReporter.Report();
+        private NGReporter.Report _BarcodeReport;
+
+        /// <summary>The report generator every report preview listens to, made when a report first needs it.</summary>
+        public NGReporter.Report BarcodeReportObj
+        {
+            get { return _BarcodeReport ?? (_BarcodeReport = new NGReporter.Report()); }
+        }
         #endregion
 
         #region Programming barcodes
@@ -59,7 +64,7 @@ namespace NGApplicationManager
 
         public void SaveBarcodeReport(string fileName, int barcodeType)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, "Barcode type: " + TypeName(barcodeType));
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, "Barcode type: " + TypeName(barcodeType));
         }
         #endregion
 
@@ -81,7 +86,7 @@ namespace NGApplicationManager
 
         public void SaveSummaryReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -103,7 +108,7 @@ namespace NGApplicationManager
 
         public void SaveStagingReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -124,7 +129,7 @@ namespace NGApplicationManager
 
         public void SaveStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeOnlineStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -145,7 +150,7 @@ namespace NGApplicationManager
 
         public void SaveOnlineStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
 
         public void InitializeOfflineStagingScannerListReportPrintDialog(ref NGPrint binder)
@@ -166,7 +171,7 @@ namespace NGApplicationManager
 
         public void SaveOfflineStagingScannerListReport(string fileName)
         {
-            NGReporter.Report.WriteCsv(BarcodeReportObj.Content, fileName);
+            ReportWriter.WriteCsv(BarcodeReportObj.Content, fileName);
         }
         #endregion
 
@@ -188,7 +193,7 @@ namespace NGApplicationManager
 
         public void SaveDataViewReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -232,7 +237,7 @@ namespace NGApplicationManager
 
         public void SaveSingleBarcodeReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
@@ -254,7 +259,7 @@ namespace NGApplicationManager
 
         public void SaveSMSReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeDLParsingReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -274,7 +279,7 @@ namespace NGApplicationManager
 
         public void SaveDLParsingReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeUDIParsingReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -294,7 +299,7 @@ namespace NGApplicationManager
 
         public void SaveUDIParsingReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
 
         public void InitializeBiOpticReportPrintDialog(Scanner scanner, ref NGPrint binder)
@@ -314,7 +319,7 @@ namespace NGApplicationManager
 
         public void SaveBiOpticReport(string fileName)
         {
-            NGReporter.Report.WriteRtf(BarcodeReportObj.Content, fileName, null);
+            ReportWriter.WriteRtf(BarcodeReportObj.Content, fileName, null);
         }
         #endregion
 
