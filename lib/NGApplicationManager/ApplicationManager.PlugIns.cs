@@ -19,14 +19,6 @@ namespace NGApplicationManager
 
         #region Catalogue
         /// <summary>
-        /// Every installed plug-in.
-        /// </summary>
-        public List<ScannerPlugIn> PlugIns
-        {
-            get { return ReadPlugIns(); }
-        }
-
-        /// <summary>
         /// The plug-in that supports the scanner's model, with its newest version. A scanner busy with a transfer
         /// makes it Busy and not available.
         /// </summary>
