@@ -87,6 +87,8 @@ namespace NGDialogs
         private void btnInstall_Click(object sender, RoutedEventArgs e)
         {
             List<PluginUpdate> chosen = ((List<PluginUpdate>)lvUpdates.ItemsSource).Where(u => u.IsSelected).ToList();
+            if (chosen.Count == 0)
+                return;
             btnInstall.IsEnabled = lvUpdates.IsEnabled = false;
             biChecking.Visibility = Visibility.Visible;
             tbkUserMessage.Text = Text("Installing");

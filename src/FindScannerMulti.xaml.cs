@@ -50,7 +50,7 @@ namespace NGDialogs
         /// </summary>
         public void SetScannerContext(object Context)
         {
-            tbkContext.Text = Context == null ? string.Empty : Context.ToString();
+            tbkContext.Text = Context as string ?? string.Empty;
         }
 
         /// <summary>
@@ -76,7 +76,8 @@ namespace NGDialogs
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
             btnSearch.IsEnabled = false;
-            _Listener = new ScannerListener(false, Dispatcher);
+            // A list from a serial search is searched again on the serial port.
+            _Listener = new ScannerListener(_Scanners.Exists(s => s.ScannerType == GlobalEnumerations.ScannerCommunicationMode.RS232), Dispatcher);
             _Listener.SearchCompleted += found =>
             {
                 btnSearch.IsEnabled = true;
