@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
+using NGApplicationManager;
 using NGCheckForUpdates;
 using NGSolutionGlobals;
 
@@ -55,6 +56,7 @@ namespace NGDialogs
         {
             _IsClosing = true;
             _Client.Cancel();
+            ApplicationManager.GetManager().IsC4URunning = false;
         }
         #endregion
 
@@ -62,6 +64,7 @@ namespace NGDialogs
         private void CheckForUpdates_Loaded(object sender, RoutedEventArgs e)
         {
             Loaded -= CheckForUpdates_Loaded;
+            ApplicationManager.GetManager().IsC4URunning = true;
             LoadDialogTitleValue?.Invoke(Text("Title"));
             Task.Run(() => _Client.GetUpdates()).ContinueWith(ShowUpdates, TaskScheduler.FromCurrentSynchronizationContext());
         }

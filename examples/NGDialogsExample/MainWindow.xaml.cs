@@ -15,7 +15,10 @@ namespace NGDialogsExample
         [STAThread]
         public static void Main()
         {
-            new Application().Run(new MainWindow());
+            // The window is made once the dispatcher runs, so the scanner events reach its thread.
+            Application application = new Application();
+            application.Startup += (s, e) => new MainWindow().Show();
+            application.Run();
         }
 
         public MainWindow()

@@ -117,6 +117,7 @@ namespace NGApplicationManager
             configuration.ConfigName = (string)root.Attribute("name") ?? String.Empty;
             configuration.ConfigFileName = fileName;
             configuration.PluginState = plugInState;
+            configuration.MDFParameterCat.GlobalData.ConfigVersion = (string)root.Attribute("mdf-firmware") ?? (string)root.Attribute("firmware");
             return configuration;
         }
 
@@ -175,6 +176,11 @@ namespace NGApplicationManager
             configuration.MDFParameterCat = new MDFParaCat { IsValid = configuration.IsMDFSupported, MemoryLimit = (int?)defaults.Attribute("mdf-memory") ?? 0, GlobalData = ReadMDF(defaults) };
             configuration.UdiParameterCat = ReadUDI(defaults);
             configuration.DLParsingParameterCat.GlobalData = ReadDL(defaults);
+            // DL parsing is on while the parameter that the defaults' <dl parameter="…"> names is set to 1.
+            Parameter dlParsing;
+            configuration.DLParsingParameterCat.IsEnabled = configuration.RawParameterDictionary.TryGetValue(
+                (string)defaults.Elements("dl").Attributes("parameter").FirstOrDefault() ?? String.Empty, out dlParsing) && dlParsing.CurrentValue.Value == "1";
+            configuration.MDFParameterCat.GlobalData.PluginVersion = configuration.MDFParameterCat.GlobalData.ConfigVersion = version == null ? null : version.Firmware;
             configuration.State = GlobalEnumerations.ScannerObjectStates.Valid;
             return configuration;
         }

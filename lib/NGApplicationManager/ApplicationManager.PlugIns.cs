@@ -129,6 +129,10 @@ namespace NGApplicationManager
                         && version.FilePaths.Values.All(File.Exists);
                     plugIn.Versions.Add(version);
                 }
+                if (plugIn.Versions.Count == 0)
+                {
+                    continue;
+                }
                 plugIn.LatestPlugIn = plugIn.Versions.Aggregate((a, b) =>
                     CompareFirmware(a.Firmware, b.Firmware) == GlobalEnumerations.FirmwareCompareReturnCodes.SuccessOlder ? b : a);
                 plugIn.IsAvailable = plugIn.LatestPlugIn.IsAvailable;

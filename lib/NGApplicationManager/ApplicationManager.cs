@@ -47,7 +47,7 @@ namespace NGApplicationManager
 
         public RSMControl RSMControl { get; private set; }
 
-        /// <summary>True while Check for Updates runs in its own window; NGCheckForUpdates sets it.</summary>
+        /// <summary>True while the Check for Updates panel is open; the panel sets it.</summary>
         public bool IsC4URunning { get; set; }
         #endregion
 

@@ -13,7 +13,7 @@ namespace NGBluetoothHelper
         /// <summary>
         /// The radio's address as the twelve hex digits of a pairing barcode (separators dropped).
         /// </summary>
-        public static string GetPairingValue()
+        private static string GetPairingValue()
         {
             return HostRadio.Address.Replace(":", "").Replace("-", "").ToUpperInvariant();
         }

@@ -40,7 +40,7 @@ namespace NGReporter
         {
             Content = content;
             fixedDoc = PageBuilder.Build(content, landscape);
-            ReportGenCompleteEvent?.Invoke(this, new ReportEventArgs(content.Title, fixedDoc.Pages.Count));
+            ReportGenCompleteEvent?.Invoke(this, new ReportEventArgs(content.Title));
             return fixedDoc;
         }
         #endregion

@@ -7,14 +7,12 @@ namespace NGReporter
     /// </summary>
     public class ReportEventArgs : EventArgs
     {
-        public ReportEventArgs(string message, int pageCount)
+        public ReportEventArgs(string message)
         {
             Message = message;
-            PageCount = pageCount;
         }
 
         /// <summary>Message returned from the report generator.</summary>
         public string Message { get; private set; }
-        public int PageCount { get; private set; }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace NGSolutionGlobals
 {
     /// <summary>
@@ -8,21 +6,14 @@ namespace NGSolutionGlobals
     public class ScanData
     {
         #region Constructor
-        public ScanData(byte[] rawData, string symbology)
+        public ScanData(byte[] rawData)
         {
             _RawData = rawData ?? new byte[0];
-            Symbology = symbology;
-            TimeStamp = DateTime.Now;
         }
         #endregion
 
         #region Attributes
         private readonly byte[] _RawData;
-        #endregion
-
-        #region Properties
-        public string Symbology { get; set; }
-        public DateTime TimeStamp { get; set; }
         #endregion
 
         #region Methods

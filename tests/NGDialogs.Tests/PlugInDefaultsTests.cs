@@ -30,6 +30,8 @@ namespace NGDialogs.Tests
             Assert.Equal(new[] { "M/F", "1/2", "Male/Female" }, scanner.DLParsingParameterCat.GlobalData.GenderOptions.Select(o => o.Name));
             Assert.Equal(4, scanner.DLParsingParameterCat.GlobalData.DateOptions.Count);
             Assert.Equal(new[] { 1024, 512 }, new[] { scanner.MDFParameterCat.MemoryLimit, udi.MemoryLimit });
+            Assert.False(scanner.DLParsingParameterCat.IsEnabled);
+            Assert.Equal("HHA00-001-R02", mdf.PluginVersion);
         }
 
         [Fact]

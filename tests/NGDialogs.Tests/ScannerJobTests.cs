@@ -99,10 +99,12 @@ namespace NGDialogs.Tests
             Scanner configuration = Manager.GetScanner(scanner);
             configuration.ConfigName = "Loading dock";
             configuration.RawParameterDictionary["140"].CurrentValue.Value = "5";
+            configuration.RawParameterDictionary["1500"].CurrentValue.Value = "1";
             string file = Manager.SaveScannerConfiguration(configuration);
             Scanner reread = Manager.GetScanner(file, true, true);
             Assert.Equal("Loading dock", reread.ConfigName);
             Assert.Equal("5", reread.RawParameterDictionary["140"].CurrentValue.Value.ToString());
+            Assert.True(reread.DLParsingParameterCat.IsEnabled);
             Assert.Equal(GlobalEnumerations.ConfigurationCompatibilities.Compatable, Manager.RSMScannerCompatibility(scanner, reread));
 
             RSMAsyncCompletedEventArgs done = Await(h => Manager.RSMControl.ConfigureScannersCompleted += h,
