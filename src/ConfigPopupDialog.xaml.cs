@@ -1363,6 +1363,7 @@ namespace NGDialogs
                         this.Close();
                         break;
                     case GlobalEnumerations.FindScannerAction.SelectDifferent:
+                    case GlobalEnumerations.FindScannerAction.ShowDSL:
                         // "DSL" tells the caller to open the scanner selection list instead of
                         // continuing with this scanner.
                         string retValue = "DSL";
@@ -1386,6 +1387,7 @@ namespace NGDialogs
                             FinScanMul.FileName = fDlg.ConfigurationFile;
                         }
                         FinScanMul.SetScannerList(NGScannerArgs.RSMScanners);
+                        FinScanMul.IsRS232 = (args.OriginalSource as FindScannerSelectConnection)?.rbRS232.IsChecked == true;
                         FinScanMul.CreateBinder();
                         FinScanMul.SetScannerAction(GlobalEnumerations.FindScannerMode.ConfigureLoadFlow);
                         if (fDlg != null)
@@ -1404,6 +1406,7 @@ namespace NGDialogs
                             FinScanMulPref.FileName = fmDlg.ConfigurationFile;
                         }
                         FinScanMulPref.SetScannerList(NGScannerArgs.RSMScanners);
+                        FinScanMulPref.IsRS232 = (args.OriginalSource as FindScannerSelectConnection)?.rbRS232.IsChecked == true;
                         FinScanMulPref.CreateBinder();
                         FinScanMulPref.SetScannerAction(GlobalEnumerations.FindScannerMode.PreferenceFindScanner);
                         if (fmDlg != null)
@@ -1419,6 +1422,7 @@ namespace NGDialogs
                         SetReportDialogDisplayType(GlobalEnumerations.LoadDialogType.ReportCustom,"");
                         break;
                     case GlobalEnumerations.FindScannerAction.UpdateThisScanner:
+                    case GlobalEnumerations.FindScannerAction.StartDSL:
                         // The firmware update data becomes the dialog result before cleanup, so it
                         // is kept even though the control is removed.
                         ReturnDataObject = NGScannerArgs.FirmwareUpdateData;

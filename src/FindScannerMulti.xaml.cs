@@ -20,6 +20,11 @@ namespace NGDialogs
         /// </summary>
         public string FileName { get; set; }
 
+        /// <summary>
+        /// True when the list comes from a search on the serial port.
+        /// </summary>
+        public bool IsRS232 { get; set; }
+
         public FindScannerMulti()
         {
             InitializeComponent();
@@ -77,7 +82,7 @@ namespace NGDialogs
         {
             btnSearch.IsEnabled = false;
             // A list from a serial search is searched again on the serial port.
-            _Listener = new ScannerListener(_Scanners.Exists(s => s.ScannerType == GlobalEnumerations.ScannerCommunicationMode.RS232), Dispatcher);
+            _Listener = new ScannerListener(IsRS232, Dispatcher);
             _Listener.SearchCompleted += found =>
             {
                 btnSearch.IsEnabled = true;
@@ -92,6 +97,7 @@ namespace NGDialogs
         {
             RSMScanner scanner = (RSMScanner)lvScanners.SelectedItem;
             FirmwareUpdateItem item = new FirmwareUpdateItem();
+            item.Scanner = scanner;
             item.PlugInVersionObject = scanner.PlugIn;
             item.ConfigurationType = string.IsNullOrEmpty(FileName)
                 ? GlobalEnumerations.ConfigurationTypes.BackupAndCurrentConfiguration

@@ -11,6 +11,10 @@ namespace NGSolutionGlobals
         public string ConfigurationFileUri { get; set; }
         public ScannerPlugInVersion PlugInVersionObject { get; set; }
         public GlobalEnumerations.ConfigurationTypes ConfigurationType { get; set; }
+        /// <summary>
+        /// The scanner the user chose for it from a list of scanners found.
+        /// </summary>
+        public RSMScanner Scanner { get; set; }
         #endregion
     }
 }
