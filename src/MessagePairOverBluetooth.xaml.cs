@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -20,6 +21,7 @@ namespace NGDialogs
         private RSMScanner _BTScanner;
         private ScannerPlugIn _BTPlugin;
         private bool _Listening;
+        private List<string> _AttachedSerialNumbers = new List<string>();
         #endregion
 
         public MessagePairOverBluetooth()
@@ -33,12 +35,13 @@ namespace NGDialogs
         /// </summary>
         public void GenerateBarcode()
         {
-            imgBarcode.Source = BluetoothHelper.GetPairingBarcode();
             if (!_Listening)
             {
+                _AttachedSerialNumbers = ApplicationManager.GetManager().RSMControl.GetLocalScanners().Select(s => s.SerialNumber).ToList();
                 ApplicationManager.GetManager().RSMControl.ScannersFound += ScannersFound;
                 _Listening = true;
             }
+            imgBarcode.Source = BluetoothHelper.GetPairingBarcode();
         }
 
         /// <summary>
@@ -75,11 +78,15 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// Discovery may report from another thread; the first Bluetooth scanner found closes the panel.
+        /// Discovery may report from another thread; the first Direct Bluetooth scanner that connects by itself
+        /// (not a search's answer) and was not attached when listening began closes the panel.
         /// </summary>
         private void ScannersFound(object sender, RSMScannerDiscoveryArgs e)
         {
-            RSMScanner scanner = e.Scanners.FirstOrDefault(s => s.BluetoothState == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect);
+            if (e.UserState != null)
+                return;
+            RSMScanner scanner = e.Scanners.FirstOrDefault(s => s.BluetoothState == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect
+                && !_AttachedSerialNumbers.Contains(s.SerialNumber));
             if (scanner == null)
                 return;
             Dispatcher.BeginInvoke(new Action(() =>
