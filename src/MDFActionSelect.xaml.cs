@@ -57,7 +57,10 @@ namespace NGDialogs
         private void btnMore_Click(object sender, RoutedEventArgs e)
         {
             RaiseNGDialogRoutedEvent(_Action == null ? GlobalEnumerations.ConfigDialogAction.Submit : GlobalEnumerations.ConfigDialogAction.Save, ReadAction());
-            txtValue.Clear();
+            if (_Action == null)
+            {
+                txtValue.Clear();
+            }
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
