@@ -5,7 +5,7 @@ using NGSolutionGlobals;
 namespace NGDialogs
 {
     /// <summary>
-    /// Warning: asks whether to remove the rule (Yes or No).
+    /// Warning: asks whether to remove or export the selected rule (Yes or No).
     /// </summary>
     public partial class MessageADFRemoveRuleWarning : UserControl
     {

@@ -15,11 +15,11 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// Shows the memory limit in the message.
+        /// Shows in the message the memory that the edited rules would take.
         /// </summary>
-        public void SetMemoryLimit(string memoryLimit)
+        public void SetMemoryLimit(string memoryUsed)
         {
-            runMemoryLimit.Text = memoryLimit;
+            runMemoryUsed.Text = memoryUsed;
         }
 
         private void btnOK_Click(object sender, RoutedEventArgs e)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using NGSolutionGlobals;
@@ -15,7 +17,7 @@ namespace NGDialogs
         public MessageSMSWarningForMDF(Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String> entries)
         {
             InitializeComponent();
-            icEntries.ItemsSource = entries;
+            icEntries.ItemsSource = entries.ToDictionary(d => Regex.Replace(d.Key.ToString(), "\\B([A-Z])", " $1"), d => d.Value);
         }
 
         private void btnYes_Click(object sender, RoutedEventArgs e)
