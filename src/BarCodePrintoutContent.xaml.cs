@@ -612,6 +612,15 @@ namespace NGDialogs
                 PrintBINDER.BarcodeTypeListIndex = (byte)(PrintBINDER.BarcodeTypeList.Count - 1);
             }
         }
+
+        /// <summary>
+        /// Opens the barcode report on the barcode type at this place of the list offered (Code 128 first,
+        /// then PDF417); the preview being built reads it.
+        /// </summary>
+        public void SetIndexValue(int index)
+        {
+            PrintBINDER.BarcodeTypeListIndex = index;
+        }
         //-----------------------------------------------
         private void CreateBinder()
         {

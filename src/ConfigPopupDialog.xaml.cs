@@ -845,6 +845,7 @@ namespace NGDialogs
                         BarCodePrintoutContent repBarcode1d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport);
                         repBarcode1d.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode1d.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
+                        repBarcode1d.SetIndexValue(0);
                         gdChildContainer.Children.Add(repBarcode1d);
                         break;
                     case GlobalEnumerations.LoadDialogType.ReportBarCode1DUSBOPOS:
@@ -869,6 +870,7 @@ namespace NGDialogs
                         BarCodePrintoutContent repBarcode2d = new BarCodePrintoutContent(DataObject as Scanner, GlobalEnumerations.ReportTypes.BarcodeReport);
                         repBarcode2d.LoadDialogTitleValue += new BarCodePrintoutContent.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                         repBarcode2d.CloseDialog += new BarCodePrintoutContent.CloseDialogDelegate(Exit);
+                        repBarcode2d.SetIndexValue(1);
                         gdChildContainer.Children.Add(repBarcode2d);
                         break;
                     //
