@@ -9,7 +9,8 @@ using NGSolutionGlobals;
 namespace NGDialogs
 {
     /// <summary>
-    /// Shows the program's trace output and the data binding messages while it is open.
+    /// Shows what the program writes to the console and the data binding warnings while it is open;
+    /// closing it gives both back to where they went before.
     /// </summary>
     public partial class DebugConsole : UserControl
     {
@@ -20,6 +21,9 @@ namespace NGDialogs
         #endregion
 
         private readonly StringWriter _Log = new StringWriter();
+        /// <summary>The log as the console and the binding listener write to it, from any thread.</summary>
+        private readonly TextWriter _Writer;
+        private readonly TextWriter _ConsoleOut = Console.Out;
         private readonly TextWriterTraceListener _Listener;
         private readonly DispatcherTimer _Timer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(1) };
         private readonly SourceLevels _BindingLevel = PresentationTraceSources.DataBindingSource.Switch.Level;
@@ -28,8 +32,12 @@ namespace NGDialogs
         public DebugConsole()
         {
             InitializeComponent();
-            _Listener = new TextWriterTraceListener(_Log);
-            Trace.Listeners.Add(_Listener);
+            _Writer = TextWriter.Synchronized(_Log);
+            _Listener = new TextWriterTraceListener(_Writer);
+            Console.SetOut(_Writer);
+            // Without a debugger WPF reports binding failures only once its trace sources are refreshed;
+            // the refresh reads the configuration again, so it comes before the listener and level.
+            PresentationTraceSources.Refresh();
             PresentationTraceSources.DataBindingSource.Listeners.Add(_Listener);
             PresentationTraceSources.DataBindingSource.Switch.Level = SourceLevels.Warning;
             _Timer.Tick += (s, e) => ShowLog();
@@ -42,8 +50,11 @@ namespace NGDialogs
         /// </summary>
         private void ShowLog()
         {
-            _Listener.Flush();
-            string text = _Log.ToString();
+            string text;
+            lock (_Writer)
+            {
+                text = _Log.ToString();
+            }
             if (text.Length != txtLog.Text.Length)
             {
                 txtLog.Text = text;
@@ -54,14 +65,17 @@ namespace NGDialogs
         private void StopListening()
         {
             _Timer.Stop();
-            Trace.Listeners.Remove(_Listener);
+            Console.SetOut(_ConsoleOut);
             PresentationTraceSources.DataBindingSource.Listeners.Remove(_Listener);
             PresentationTraceSources.DataBindingSource.Switch.Level = _BindingLevel;
         }
 
         private void btnClear_Click(object sender, RoutedEventArgs e)
         {
-            _Log.GetStringBuilder().Clear();
+            lock (_Writer)
+            {
+                _Log.GetStringBuilder().Clear();
+            }
             txtLog.Clear();
         }
 
