@@ -12,11 +12,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public ADFAction Clone()
-        {
-            return (ADFAction)MemberwiseClone();
-        }
-
         public override string ToString()
         {
             return Name;

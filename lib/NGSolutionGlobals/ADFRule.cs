@@ -1,17 +1,14 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace NGSolutionGlobals
 {
     /// <summary>
-    /// One advanced data formatting rule: a name and the actions it runs.
+    /// One advanced data formatting rule: a name and the code types it applies to.
     /// </summary>
     public class ADFRule
     {
         #region Properties
         public string Name { get; set; }
-        public List<ADFAction> Actions { get; set; } = new List<ADFAction>();
-        public ADFGlobalData GlobalData { get; set; }
 
         /// <summary>
         /// The code types the rule applies to.
@@ -20,14 +17,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public ADFRule Clone()
-        {
-            ADFRule copy = (ADFRule)MemberwiseClone();
-            copy.Actions = Actions.Select(a => a.Clone()).ToList();
-            copy.CodeTypes = CodeTypes.ToList();
-            return copy;
-        }
-
         public override string ToString()
         {
             return Name;

@@ -17,11 +17,6 @@ namespace NGSolutionGlobals
         #endregion
 
         #region Methods
-        public MDFAction Clone()
-        {
-            return (MDFAction)MemberwiseClone();
-        }
-
         public override string ToString()
         {
             return Name;

@@ -76,16 +76,6 @@ namespace NGSolutionGlobals
             StringToMatchPosition = stringToMatchPosition;
             StringToMatchSelection = stringToMatchSelection;
         }
-
-        /// <summary>
-        /// Makes the copy's lists its own.
-        /// </summary>
-        protected void CopyListsTo(MDFCriteria copy)
-        {
-            copy._BarcodeLength = BarcodeLength.ToList();
-            copy._StringToMatch = StringToMatch.ToList();
-            copy.CodeTypes = CodeTypes.ToList();
-        }
         #endregion
     }
 }

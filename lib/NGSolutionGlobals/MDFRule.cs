@@ -58,14 +58,6 @@ namespace NGSolutionGlobals
             OutputIfNotMatch = outputIfNotMatch;
         }
 
-        public MDFRule Clone()
-        {
-            MDFRule copy = (MDFRule)CloneDetached();
-            CopyListsTo(copy);
-            copy.Actions = new ObservableCollection<MDFAction>(Actions.Select(a => a.Clone()));
-            return copy;
-        }
-
         public override string ToString()
         {
             return Name;

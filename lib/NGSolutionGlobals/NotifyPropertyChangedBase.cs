@@ -23,16 +23,6 @@ namespace NGSolutionGlobals
             foreach (string name in names)
                 handler(this, new PropertyChangedEventArgs(name));
         }
-
-        /// <summary>
-        /// A member-wise copy that nobody listens to yet.
-        /// </summary>
-        protected object CloneDetached()
-        {
-            NotifyPropertyChangedBase copy = (NotifyPropertyChangedBase)MemberwiseClone();
-            copy.PropertyChanged = null;
-            return copy;
-        }
         #endregion
     }
 }

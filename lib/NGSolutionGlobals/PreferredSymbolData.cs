@@ -30,13 +30,6 @@ namespace NGSolutionGlobals
         {
             SetCriteria(barcodeLength, codeLengthSelection, stringToMatch, stringToMatchPosition, stringToMatchSelection);
         }
-
-        public PreferredSymbolData Clone()
-        {
-            PreferredSymbolData copy = (PreferredSymbolData)CloneDetached();
-            CopyListsTo(copy);
-            return copy;
-        }
         #endregion
     }
 }
