@@ -148,15 +148,15 @@ namespace NGDialogs
         public BarCodePrintoutContent(string Barcode, NGSolutionGlobals.GlobalEnumerations.ReportTypes ReportType)
         {
             Mouse.OverrideCursor = Cursors.Wait;
-            // Pairing barcodes go to the pairing field, which also feeds the shared single-barcode
-            // reports. Any other type stores the text as the trigger barcode.
-            if (ReportType == GlobalEnumerations.ReportTypes.PairingBarcode)
+            // Trigger barcode reports store the text as the trigger barcode. Any other type uses the
+            // pairing field, which also feeds the shared single-barcode reports.
+            if (ReportType == GlobalEnumerations.ReportTypes.TriggerBarcoderReport || ReportType == GlobalEnumerations.ReportTypes.TriggerParamsReport)
             {
-                _DefaultPairingBarcode = Barcode;
+                _SingleBarcode = Barcode;
             }
             else
             {
-                _SingleBarcode = Barcode;
+                _DefaultPairingBarcode = Barcode;
             }
             
             _BarcodeReportType = ReportType;
@@ -169,6 +169,7 @@ namespace NGDialogs
         private void GenerateEventHandlers()
         {
             this.Loaded += new RoutedEventHandler(PrintDialog_Loaded);
+            this.Unloaded += new RoutedEventHandler(PrintDialog_Unloaded);
             ucPrintButtonBar.PrintReport += PrintReport;
             ucPrintButtonBar.SaveReport += SaveReport;
             ucPrintButtonBar.CancelPrint += CancelPrint;
@@ -1199,6 +1200,15 @@ namespace NGDialogs
             {
                 LoadDialogTitleValue(DialogTitle);
             }
+        }
+
+        /// <summary>
+        /// The report generator is shared, so the preview stops listening to it once its window
+        /// closes.
+        /// </summary>
+        private void PrintDialog_Unloaded(object sender, RoutedEventArgs e)
+        {
+            ((NGReporter.Report)ApplicationManager.GetManager().BarcodeReportObj).ReportGenCompleteEvent -= OnReportUpdate;
         }
         #endregion
         public object DialogWindowObject
