@@ -148,8 +148,8 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// This reuses the panel for the next scanner. The handlers attached here to the old binder
-        /// are detached again by CreateBinder before it builds the new binder.
+        /// This reuses the panel for the next scanner. The old binder's handlers are detached before
+        /// CreateBinder builds the new binder.
         /// </summary>
         public void UpdateAnotherScanner(RSMScanner scanner, ScannerPlugIn plugin)
         {
@@ -157,14 +157,13 @@ namespace NGDialogs
             ucFirmwareForm.ResetFirmwareForm();
             _Scanner = scanner;
             _ScannerPlugIn = plugin;
-            // These subscriptions go to the binder that CreateBinder is about to replace.
-            // CreateBinder removes them again first, so the old binder is left without these
-            // handlers.
-            UpdateScannerDataBINDER.BTWaitTimeout += new ScannerUpdateData.BTWaitTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.ScanerRebootTimeout += new ScannerUpdateData.ScanerRebootTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.ScanerAutoConfigTimeout += new ScannerUpdateData.ScanerAutoConfigTimeoutDelegate(UpdateScannerDataBINDER_ScanerAutoConfigTimeout);
-            UpdateScannerDataBINDER.ScannerResetTimeout += new ScannerUpdateData.ScanerResetTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.DirectBTTimeout += new ScannerUpdateData.ScanerDirectBTTimeoutDelegate(UpdateScannerDataBINDER_DirectBTTimeout);
+            // These subscriptions are taken off the binder that CreateBinder is about to replace,
+            // so its timers no longer reach this panel.
+            UpdateScannerDataBINDER.BTWaitTimeout -= new ScannerUpdateData.BTWaitTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
+            UpdateScannerDataBINDER.ScanerRebootTimeout -= new ScannerUpdateData.ScanerRebootTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
+            UpdateScannerDataBINDER.ScanerAutoConfigTimeout -= new ScannerUpdateData.ScanerAutoConfigTimeoutDelegate(UpdateScannerDataBINDER_ScanerAutoConfigTimeout);
+            UpdateScannerDataBINDER.ScannerResetTimeout -= new ScannerUpdateData.ScanerResetTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
+            UpdateScannerDataBINDER.DirectBTTimeout -= new ScannerUpdateData.ScanerDirectBTTimeoutDelegate(UpdateScannerDataBINDER_DirectBTTimeout);
             CreateBinder();
         }
 
@@ -637,7 +636,7 @@ namespace NGDialogs
         private void ucFindScannerButtons_UpdateAnother()
         {
             this.Dispatcher.Invoke(DispatcherPriority.SystemIdle, (OnShowProgressBar)ShowProgressBar);
-            isDone = false;
+            isDone = true;
             this.UpdateAnother();
         }
         /// <summary>
@@ -1256,7 +1255,15 @@ namespace NGDialogs
             }
             catch (Exception)
             {
-
+                isDone = true;
+                UpdateScannerDataBINDER.BarberPoleState = NGDialogsRes.Stop26;
+                UpdateScannerDataBINDER.UpdateProgressMessage = NGDialogsRes.ErrorLoadingConfigur_Message522;
+                RecordActivity(NGDialogsRes.UploadError184, this.Scanner.Clone());
+                _ActivityData.UpdateFailTotal += 1;
+                ucFindScannerButtons.ShowUpdateAnother();
+                UpdateScannerDataBINDER.ShowProgressButtons = Visibility.Visible;
+                UpdateScannerDataBINDER.ShowCancelButton = Visibility.Hidden;
+                autoEvent.Set();
             }
         }
 
@@ -1343,8 +1350,9 @@ namespace NGDialogs
 
         /// <summary>
         /// With several targets each device contributes ProgressPercentage / count. The first
-        /// device sets its share directly, and later devices add to the running total. For example,
-        /// with 3 targets, 90 percent on device 2 adds 30. Integer division drops remainders.
+        /// device sets its share directly, and later devices add theirs to the shares of the
+        /// finished ones. For example, with 3 targets, 90 percent on device 2 gives 63. Integer
+        /// division drops remainders.
         /// </summary>
         void rsmCtrl_ConfigureScannersProgressChanged(object sender, ConfigureScannersProgressChangedEventArgs e)
         {
@@ -1366,15 +1374,12 @@ namespace NGDialogs
                 {
                     if (TargetScannerCount == TargetScannerList.Count)
                     {
-                        // Because progress from the same device is recomputed rather than
-                        // accumulated, only the first device's share is exact. Repeated events
-                        // from a later device add their percentages cumulatively.
                         progressComponent = e.ProgressPercentage == 0 ? 0 : e.ProgressPercentage / TargetScannerCount;
                         UpdateScannerDataBINDER.UpdateProgressPercentage = progressComponent;
                     }
                     else
                     {
-                        progressComponent = progressComponent + (e.ProgressPercentage == 0 ? 0 : e.ProgressPercentage / TargetScannerCount);
+                        progressComponent = ((TargetScannerCount - TargetScannerList.Count) * 100 + e.ProgressPercentage) / TargetScannerCount;
                         UpdateScannerDataBINDER.UpdateProgressPercentage = progressComponent;
                     }
                 }
@@ -1888,14 +1893,12 @@ namespace NGDialogs
                             UpdateScannerDataBINDER.UpdateProgressMessage = NGDialogsRes.Step3RebootingScann_Message692;
                             Scanner.Firmware = UpdateScannerDataBINDER.PlugInVersion.Firmware;
                             RecordActivity( NGDialogsRes.Reboot55.ToLower(), this.Scanner.Clone());
-                            _ActivityData.UpdateSuccessTotal += 1;
                             UpdateScannerDataBINDER.StartRebootTimer();
                             RebootScanner(Scanner);
                         }
                         else
                         {
                             RecordActivity(NGDialogsRes.FirmwareResident329,this.Scanner.Clone());
-                            _ActivityData.UpdateSuccessTotal += 1;
                             // With a configuration still to load, the auto-config timer gives the
                             // scanner 2 s and then some more before LoadConfiguration runs.
                             // Keep-current-settings needs nothing more, because the firmware was
@@ -1917,6 +1920,8 @@ namespace NGDialogs
                                 UpdateBTScannerLED();
                                 }
                                 UpdateScannerDataBINDER.UpdateProgressMessage = (this.Scanner.BluetoothState == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect ? this.UPLOAD_COMPLETE_BTSCANNER : this.UPLOAD_COMPLETE);
+                                _ActivityData.UpdateSuccessTotal += 1;
+                                isDone = true;
                                 ucFindScannerButtons.ShowUpdateAnother();
                                 UpdateScannerDataBINDER.ShowProgressButtons = Visibility.Visible;
                                 UpdateScannerDataBINDER.ShowCancelButton = Visibility.Hidden;
@@ -1946,10 +1951,10 @@ namespace NGDialogs
                     UpdateScannerDataBINDER.UpdateProgressMessage = NGDialogsRes.Step3RebootingScann_Message692;
                     Scanner.Firmware = UpdateScannerDataBINDER.PlugInVersion.Firmware;
                     RecordActivity( NGDialogsRes.Reboot55.ToLower(), this.Scanner.Clone());
-                    _ActivityData.UpdateSuccessTotal += 1;
 
                     // The reboot timer fails the update if the scanner is not rediscovered in
-                    // time. Rediscovery in ScannerFound stops it.
+                    // time. Rediscovery in ScannerFound stops it, and the success is counted once
+                    // the configuration that follows completes.
                     UpdateScannerDataBINDER.StartRebootTimer();
                     RebootScanner(Scanner);
                 }
@@ -2090,15 +2095,15 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// ActivateNewFirmware makes the scanner reboot into the new image. The local UserState is
-        /// only returned, so it does not replace the field used to filter completion events.
+        /// ActivateNewFirmware makes the scanner reboot into the new image; the caller records the
+        /// reboot. The local UserState is only returned, so it does not replace the field used to
+        /// filter completion events.
         /// </summary>
         private Object RebootScanner(RSMScanner scanner)
         {
             Object UserState = Guid.NewGuid();
             ApplicationManager.ApplicationManager.GetManager().RSMControl.ActivateNewFirmware(scanner);
             Scanner.Firmware = UpdateScannerDataBINDER.PlugInVersion.Firmware;
-            RecordActivity( NGDialogsRes.Reboot55.ToLower(), this.Scanner.Clone());
             return UserState;
         }
 
@@ -2246,8 +2251,6 @@ namespace NGDialogs
 
         /// <summary>
         /// A Direct Bluetooth scanner that disappears during step 1 fails the update immediately.
-        /// The check looks for a literal "Step 1" in the message, so it depends on the wording of
-        /// that resource text.
         /// </summary>
         public void ScannerLost(object sender, RSMScannerDiscoveryArgs e)
         {
@@ -2257,7 +2260,7 @@ namespace NGDialogs
             try
             {
                 if (_Scanner != null && _Scanner.BluetoothState == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect
-                    && UpdateScannerDataBINDER != null &&  UpdateScannerDataBINDER.UpdateProgressMessage.Contains("Step 1") )
+                    && UpdateScannerDataBINDER != null &&  UpdateScannerDataBINDER.UpdateProgressMessage.Contains(NGDialogsRes.Step1InitializingFi_Message683) )
                 {
                     // ERR_CANCEL goes to the default branch, which shows the generic firmware
                     // update error.
