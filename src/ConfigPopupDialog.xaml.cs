@@ -185,7 +185,7 @@ namespace NGDialogs
         {
             // The key is first treated as handled, then released again below unless it is Escape
             // or Alt+F4, so every other key still reaches the hosted control.
-            base.OnKeyDown(args);
+            base.OnPreviewKeyDown(args);
             args.Handled = true;
             KeyGesture kEscape = new KeyGesture(System.Windows.Input.Key.Escape);
             KeyGesture kAltF4 = new KeyGesture(System.Windows.Input.Key.F4, ModifierKeys.Alt);
@@ -1126,6 +1126,7 @@ namespace NGDialogs
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         #region #### DELEGATE METHODS ####
@@ -1446,14 +1447,15 @@ namespace NGDialogs
 
         private void btnDialogClose_Click(object sender, RoutedEventArgs e)
         {
-            // The help screen state saved when the dialog was configured is put back before
-            // closing, so the main window's context help matches the tab again.
-            NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab, PrevScreenState);
-            
             // CloseThisDialog may show a confirmation prompt and return false, in which case the
-            // window stays open and the help screen state has already been restored.
+            // window stays open. Otherwise the help screen state saved when the dialog was
+            // configured is put back before closing, so the main window's context help matches
+            // the tab again.
             if(CloseThisDialog())
+            {
+            NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab, PrevScreenState);
             this.Close();
+            }
         }
 
         private void 
@@ -1597,12 +1599,12 @@ namespace NGDialogs
                         // closes.
                         if ((gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).IsBusyDuringFWLoad())
                         {
-                            // The wait cursor is set before the cancel and is not reset in this
-                            // method.
+                            // The wait cursor is shown while the cancel runs and put back after it.
                             Mouse.OverrideCursor = Cursors.Wait;
                             (gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).CancelUpdate();
                             (gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).StopListner();
                             UnpairBTScanners();
+                            Mouse.OverrideCursor = Cursors.Arrow;
                         }
                         return true;
                     }

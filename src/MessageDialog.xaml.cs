@@ -88,7 +88,7 @@ namespace NGDialogs
             // The event is marked handled first and set back to unhandled at the end for every key
             // except Escape. Only Escape is swallowed; every other key still reaches the hosted
             // panel's controls.
-            base.OnKeyDown(args);
+            base.OnPreviewKeyDown(args);
             // Handle the event
             args.Handled = true;
 
@@ -1794,8 +1794,8 @@ namespace NGDialogs
         }
         /// <summary>
         /// Two-value variant for panels that need two inputs. DataObject1 and DataObject2 are cast
-        /// per case. Any exception thrown while a panel is built or hosted is caught and dropped,
-        /// so the window may then show no panel and keep its previous title.
+        /// per case. Any exception thrown while a panel is built or hosted is passed on to the
+        /// caller.
         /// </summary>
         public void SetMessageDialogType(GlobalEnumerations.MessageDialogType DialogToShow, object DataObject1, object DataObject2)
         {
@@ -1929,6 +1929,7 @@ namespace NGDialogs
             }
             catch (Exception exc)
             {
+                throw;
             }
         }
         /// <summary>

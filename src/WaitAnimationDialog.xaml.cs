@@ -20,7 +20,7 @@ namespace NGDialogs
     /// </summary>
     protected override void OnPreviewKeyDown(KeyEventArgs args)
     {
-            base.OnKeyDown(args);
+            base.OnPreviewKeyDown(args);
 
             args.Handled = true;
 
