@@ -77,15 +77,15 @@ namespace NGDialogs
         }
         /// <summary>
         /// Preselects the current Modifier by matching names. Setting IsChecked raises Checked,
-        /// which also sets SelectedItem, so Save with no user click keeps the existing format. This
-        /// throws if SelectedField.Modifier is null.
+        /// which also sets SelectedItem, so Save with no user click keeps the existing format. With
+        /// no Modifier yet, no button is preselected.
         /// </summary>
         private void GenderRadioButton_Loaded(object sender, RoutedEventArgs e)
         {
             RadioButton val = sender as RadioButton;
             if (val != null)
             {
-                if (val.Content.ToString() == SelectedField.Modifier.Name)
+                if (val.Content.ToString() == SelectedField.Modifier?.Name)
                     val.IsChecked = true;
             }
         }

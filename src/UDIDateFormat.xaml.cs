@@ -73,9 +73,9 @@ namespace NGDialogs
             //SeparatorList_DateFormat reference
             separatorsFields = ScannerObj.UdiParameterCat.GlobalData.CommonFormats.DateSeperators;
 
-            // The default view is shared with any other control bound to this same collection, so
-            // this grouping shows there too.
-            ICollectionView view = System.Windows.Data.CollectionViewSource.GetDefaultView(separatorsFields);
+            // Each dialog groups its own view, so the shared default view of this collection stays
+            // ungrouped and opening the dialog again adds no further grouping.
+            ICollectionView view = new System.Windows.Data.ListCollectionView(separatorsFields);
             view.GroupDescriptions.Add(new PropertyGroupDescription("FieldType"));
 
             SeparatorList_DateFormat.ItemsSource = view;

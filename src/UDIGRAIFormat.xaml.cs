@@ -40,7 +40,7 @@ namespace NGDialogs
 
             graiFormats = ScannerObj.UdiParameterCat.GlobalData.CommonFormats.GRAIFormats;
 
-            ICollectionView view = System.Windows.Data.CollectionViewSource.GetDefaultView(graiFormats);
+            ICollectionView view = new System.Windows.Data.ListCollectionView(graiFormats);
             view.GroupDescriptions.Add(new PropertyGroupDescription("FieldType"));
  
             GraiFormats.ItemsSource = view;
