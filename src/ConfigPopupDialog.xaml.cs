@@ -1453,8 +1453,8 @@ namespace NGDialogs
             // the tab again.
             if(CloseThisDialog())
             {
-            NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab, PrevScreenState);
-            this.Close();
+                NGHelpProvider.SetTabScreenState(NGHelpProvider.CurrentTab, PrevScreenState);
+                this.Close();
             }
         }
 

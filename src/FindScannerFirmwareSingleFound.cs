@@ -148,8 +148,8 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// This reuses the panel for the next scanner. The old binder's handlers are detached before
-        /// CreateBinder builds the new binder.
+        /// This reuses the panel for the next scanner. CreateBinder detaches the old binder's handlers
+        /// before it builds the new binder.
         /// </summary>
         public void UpdateAnotherScanner(RSMScanner scanner, ScannerPlugIn plugin)
         {
@@ -157,13 +157,6 @@ namespace NGDialogs
             ucFirmwareForm.ResetFirmwareForm();
             _Scanner = scanner;
             _ScannerPlugIn = plugin;
-            // These subscriptions are taken off the binder that CreateBinder is about to replace,
-            // so its timers no longer reach this panel.
-            UpdateScannerDataBINDER.BTWaitTimeout -= new ScannerUpdateData.BTWaitTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.ScanerRebootTimeout -= new ScannerUpdateData.ScanerRebootTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.ScanerAutoConfigTimeout -= new ScannerUpdateData.ScanerAutoConfigTimeoutDelegate(UpdateScannerDataBINDER_ScanerAutoConfigTimeout);
-            UpdateScannerDataBINDER.ScannerResetTimeout -= new ScannerUpdateData.ScanerResetTimeoutDelegate(UpdateScannerDataBINDER_ScanerRebootTimeout);
-            UpdateScannerDataBINDER.DirectBTTimeout -= new ScannerUpdateData.ScanerDirectBTTimeoutDelegate(UpdateScannerDataBINDER_DirectBTTimeout);
             CreateBinder();
         }
 
