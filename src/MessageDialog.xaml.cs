@@ -128,179 +128,179 @@ namespace NGDialogs
             switch (MessageToShow)
             {
                 case GlobalEnumerations.MessageDialogType.MessageApplicationFileCorruption:
-                    MessageApplicationFileCorruption UserControl108 = new MessageApplicationFileCorruption();
-                    UserControl108.Margin = new Thickness(0, 16, 10, 0);
+                    MessageApplicationFileCorruption MessageApplicationFileCorruptionDialog = new MessageApplicationFileCorruption();
+                    MessageApplicationFileCorruptionDialog.Margin = new Thickness(0, 16, 10, 0);
                     // The title text comes from the panel's own tbkMessageTitle after
                     // construction. A panel that changes its heading later in a setter must be
                     // configured before this read for the window title to match.
-                    Title = UserControl108.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl108);
+                    Title = MessageApplicationFileCorruptionDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageApplicationFileCorruptionDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageStatisticsDateandTimeErrorMessage:
-                    MessageStatisticsDateandTimeError UserControl27 = new MessageStatisticsDateandTimeError();
-                    UserControl27.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl27.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl27);
+                    MessageStatisticsDateandTimeError MessageStatisticsDateandTimeErrorMessageDialog = new MessageStatisticsDateandTimeError();
+                    MessageStatisticsDateandTimeErrorMessageDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageStatisticsDateandTimeErrorMessageDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageStatisticsDateandTimeErrorMessageDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageApplicationError:
-                    MessageApplicationError UserControl107 = new MessageApplicationError();
-                    UserControl107.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl107.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl107);
+                    MessageApplicationError MessageApplicationErrorDialog = new MessageApplicationError();
+                    MessageApplicationErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageApplicationErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageApplicationErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdates:
-                    MessageCheckForUpdatesPrompt UserControl29 = new MessageCheckForUpdatesPrompt();
-                    UserControl29.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl29.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl29);
+                    MessageCheckForUpdatesPrompt MessageCheckForUpdatesDialog = new MessageCheckForUpdatesPrompt();
+                    MessageCheckForUpdatesDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCheckForUpdatesDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCheckForUpdatesDialog);
                     break;
                    
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesWebServiceError:
-                    MessageCheckForUpdatesWebServiceError UserControl30 = new MessageCheckForUpdatesWebServiceError();
-                    UserControl30.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl30.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl30);
+                    MessageCheckForUpdatesWebServiceError MessageCheckForUpdatesWebServiceErrorDialog = new MessageCheckForUpdatesWebServiceError();
+                    MessageCheckForUpdatesWebServiceErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCheckForUpdatesWebServiceErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCheckForUpdatesWebServiceErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesInstallError:
-                    MessageCheckForUpdatesInstallError UserControl31 = new MessageCheckForUpdatesInstallError();
-                    UserControl31.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl31.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl31);
+                    MessageCheckForUpdatesInstallError MessageCheckForUpdatesInstallErrorDialog = new MessageCheckForUpdatesInstallError();
+                    MessageCheckForUpdatesInstallErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCheckForUpdatesInstallErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCheckForUpdatesInstallErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigNoMoreTabsWarning:
-                    MessageConfigNoMoreTabsError UserControl33 = new MessageConfigNoMoreTabsError();
-                    UserControl33.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl33.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl33);
+                    MessageConfigNoMoreTabsError MessageConfigNoMoreTabsWarningDialog = new MessageConfigNoMoreTabsError();
+                    MessageConfigNoMoreTabsWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigNoMoreTabsWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigNoMoreTabsWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigOpenValidationError:
-                    MessageConfigOpenValidationError UserControl34 = new MessageConfigOpenValidationError();
-                    UserControl34.Margin = new Thickness(0, 16, 10, 0);
+                    MessageConfigOpenValidationError MessageConfigOpenValidationErrorDialog = new MessageConfigOpenValidationError();
+                    MessageConfigOpenValidationErrorDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject is expected to be a string file name. Any other type reaches
                     // SetConfigurationFileName as null through "as".
-                    UserControl34.SetConfigurationFileName(DataObject as string);
-                    Title = UserControl34.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl34);
+                    MessageConfigOpenValidationErrorDialog.SetConfigurationFileName(DataObject as string);
+                    Title = MessageConfigOpenValidationErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigOpenValidationErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigIncompatibleWithAppVersion:
-                    MessageConfigIncompatibleWithAppVersion UserControl212 = new MessageConfigIncompatibleWithAppVersion();
-                    UserControl212.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl212.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl212);
+                    MessageConfigIncompatibleWithAppVersion MessageConfigIncompatibleWithAppVersionDialog = new MessageConfigIncompatibleWithAppVersion();
+                    MessageConfigIncompatibleWithAppVersionDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigIncompatibleWithAppVersionDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigIncompatibleWithAppVersionDialog);
                     break;
 
                  case GlobalEnumerations.MessageDialogType.MessagePluginIncompatibleWithAppVersion:
-                    MessagePluginIncompatibleWithAppVersion UserControl213 = new MessagePluginIncompatibleWithAppVersion();
-                    UserControl213.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl213.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl213);
+                    MessagePluginIncompatibleWithAppVersion MessagePluginIncompatibleWithAppVersionDialog = new MessagePluginIncompatibleWithAppVersion();
+                    MessagePluginIncompatibleWithAppVersionDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessagePluginIncompatibleWithAppVersionDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessagePluginIncompatibleWithAppVersionDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigOpenReadError:
-                    MessageConfigReadError UserControl45 = new MessageConfigReadError();
-                    UserControl45.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl45.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl45);
+                    MessageConfigReadError MessageConfigOpenReadErrorDialog = new MessageConfigReadError();
+                    MessageConfigOpenReadErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigOpenReadErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigOpenReadErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigOpenFileNotFoundError:
-                    MessageConfigOpenFileNotFoundError UserControl42 = new MessageConfigOpenFileNotFoundError();
-                    UserControl42.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl42.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl42);
+                    MessageConfigOpenFileNotFoundError MessageConfigOpenFileNotFoundErrorDialog = new MessageConfigOpenFileNotFoundError();
+                    MessageConfigOpenFileNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigOpenFileNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigOpenFileNotFoundErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigOpenPlugInNotFoundError:
-                    MessageConfigOpenPlugInNotFoundError UserControl35 = new MessageConfigOpenPlugInNotFoundError();
-                    UserControl35.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl35.SetConfigurationFileName(DataObject as string);
-                    Title = UserControl35.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl35);
+                    MessageConfigOpenPlugInNotFoundError MessageConfigOpenPlugInNotFoundErrorDialog = new MessageConfigOpenPlugInNotFoundError();
+                    MessageConfigOpenPlugInNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageConfigOpenPlugInNotFoundErrorDialog.SetConfigurationFileName(DataObject as string);
+                    Title = MessageConfigOpenPlugInNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigOpenPlugInNotFoundErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigGetScannerPlugInNotFoundError:
-                    MessageConfigGetScannerPlugInNotFoundError UserControl36 = new MessageConfigGetScannerPlugInNotFoundError();
-                    UserControl36.Margin = new Thickness(0, 16, 10, 0);
+                    MessageConfigGetScannerPlugInNotFoundError MessageConfigGetScannerPlugInNotFoundErrorDialog = new MessageConfigGetScannerPlugInNotFoundError();
+                    MessageConfigGetScannerPlugInNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject must be an RSMScanner whose PlugIn is set. Any other type, or a
                     // missing PlugIn, throws NullReferenceException on the next line, before
                     // anything is added to the window.
                     NGSolutionGlobals.RSMScanner RSMScannerData = DataObject as NGSolutionGlobals.RSMScanner;
-                    UserControl36.SetScannerDetails(RSMScannerData.Model, RSMScannerData.PlugIn.FirmwareDisplayName, RSMScannerData.SerialNumber);
-                    Title = UserControl36.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl36);
+                    MessageConfigGetScannerPlugInNotFoundErrorDialog.SetScannerDetails(RSMScannerData.Model, RSMScannerData.PlugIn.FirmwareDisplayName, RSMScannerData.SerialNumber);
+                    Title = MessageConfigGetScannerPlugInNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigGetScannerPlugInNotFoundErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFirmwareDownloadCradleOnlyError:
-                    MessageFirmwareDownloadCradleOnlyError UserControl26 = new MessageFirmwareDownloadCradleOnlyError();
-                    UserControl26.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl26.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl26);
+                    MessageFirmwareDownloadCradleOnlyError MessageFirmwareDownloadCradleOnlyErrorDialog = new MessageFirmwareDownloadCradleOnlyError();
+                    MessageFirmwareDownloadCradleOnlyErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFirmwareDownloadCradleOnlyErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageFirmwareDownloadCradleOnlyErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageSupportedModels:
-                    SupportedModelList UserControl46 = new SupportedModelList();
+                    SupportedModelList MessageSupportedModelsDialog = new SupportedModelList();
                     // DataObject must be a ScannerPlugInVersion. The model list is filled before
                     // the title is built from the panel heading plus PluginName; for example, a
                     // heading of "Models for " and PluginName "X" give "Models for X".
-                    AddSupportedModels(ref UserControl46, (DataObject as ScannerPlugInVersion));
-                    UserControl46.Margin = new Thickness(0, 16, 10, 0);
+                    AddSupportedModels(ref MessageSupportedModelsDialog, (DataObject as ScannerPlugInVersion));
+                    MessageSupportedModelsDialog.Margin = new Thickness(0, 16, 10, 0);
                     // The heading and PluginName are joined with no separator, so any spacing has
                     // to come from the heading text.
-                    Title = UserControl46.tbkMessageTitle.Text.ToString() + (DataObject as ScannerPlugInVersion).PluginName;
+                    Title = MessageSupportedModelsDialog.tbkMessageTitle.Text.ToString() + (DataObject as ScannerPlugInVersion).PluginName;
                     
-                    gdChildContainer.Children.Add(UserControl46);
+                    gdChildContainer.Children.Add(MessageSupportedModelsDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigTabCloseWarning:
-                    MessageConfigTabCloseWarning UserControl28 = new MessageConfigTabCloseWarning();
-                    UserControl28.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl28.tbkMessageTitle.Text.ToString();
+                    MessageConfigTabCloseWarning MessageConfigTabCloseWarningDialog = new MessageConfigTabCloseWarning();
+                    MessageConfigTabCloseWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigTabCloseWarningDialog.tbkMessageTitle.Text.ToString();
                     // Here the title is read before SetConfigurationName runs, so the window title
                     // is the panel's default heading even if the setter changes it.
-                    UserControl28.SetConfigurationName(DataObject as string);
-                    gdChildContainer.Children.Add(UserControl28);
+                    MessageConfigTabCloseWarningDialog.SetConfigurationName(DataObject as string);
+                    gdChildContainer.Children.Add(MessageConfigTabCloseWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageApplicationCloseWarning:
-                    MessageApplicationCloseWarning UserControl47 = new MessageApplicationCloseWarning();
-                    UserControl47.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl47.tbkMessageTitle.Text.ToString();
-                    UserControl47.SetConfigurationName(DataObject as string);
-                    gdChildContainer.Children.Add(UserControl47);
+                    MessageApplicationCloseWarning MessageApplicationCloseWarningDialog = new MessageApplicationCloseWarning();
+                    MessageApplicationCloseWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageApplicationCloseWarningDialog.tbkMessageTitle.Text.ToString();
+                    MessageApplicationCloseWarningDialog.SetConfigurationName(DataObject as string);
+                    gdChildContainer.Children.Add(MessageApplicationCloseWarningDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageAbortSingleActionWarning:
-                    MessageAbortActionWarning UserControl48 = new MessageAbortActionWarning();
-                    UserControl48.Margin = new Thickness(0, 16, 10, 0);
+                    MessageAbortActionWarning MessageAbortSingleActionWarningDialog = new MessageAbortActionWarning();
+                    MessageAbortSingleActionWarningDialog.Margin = new Thickness(0, 16, 10, 0);
                     // The same panel type serves both abort cases. true selects the single-action
                     // wording; the batch case below passes false.
-                    UserControl48.SetPopupText(true);
-                    Title = UserControl48.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl48);
+                    MessageAbortSingleActionWarningDialog.SetPopupText(true);
+                    Title = MessageAbortSingleActionWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageAbortSingleActionWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageAbortBatchActionWarning:
-                    MessageAbortActionWarning UserControl49 = new MessageAbortActionWarning();
-                    UserControl49.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl49.SetPopupText(false);
-                    Title = UserControl49.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl49);
+                    MessageAbortActionWarning MessageAbortBatchActionWarningDialog = new MessageAbortActionWarning();
+                    MessageAbortBatchActionWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageAbortBatchActionWarningDialog.SetPopupText(false);
+                    Title = MessageAbortBatchActionWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageAbortBatchActionWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageNoMailClientError:
-                    MessageNoMailClientError UserControl50 = new MessageNoMailClientError();
-                    UserControl50.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl50.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl50);
+                    MessageNoMailClientError MessageNoMailClientErrorDialog = new MessageNoMailClientError();
+                    MessageNoMailClientErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageNoMailClientErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageNoMailClientErrorDialog);
                     break;
 
 
@@ -309,694 +309,694 @@ namespace NGDialogs
                     // as a string. Both go through ToString and Enum.Parse. A null DataObject
                     // throws NullReferenceException, and a name that is not a member throws
                     // ArgumentException.
-                    MessageNoDiskSpaceError UserControl51 = new MessageNoDiskSpaceError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
-                    UserControl51.Margin = new Thickness(0, 16, 10, 0);
+                    MessageNoDiskSpaceError MessageNoDiskSpaceErrorDialog = new MessageNoDiskSpaceError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
+                    MessageNoDiskSpaceErrorDialog.Margin = new Thickness(0, 16, 10, 0);
                     // These IO panels build their title through GetMessageTitle, which depends on
                     // the IOCategory passed to the constructor, rather than through a fixed text
                     // block.
-                    Title = UserControl51.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl51);
+                    Title = MessageNoDiskSpaceErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageNoDiskSpaceErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFileIsReadOnlyError:
-                    MessageFileIsReadOnlyError UserControl52 = new MessageFileIsReadOnlyError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
-                    UserControl52.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl52.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl52);
+                    MessageFileIsReadOnlyError MessageFileIsReadOnlyErrorDialog = new MessageFileIsReadOnlyError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
+                    MessageFileIsReadOnlyErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFileIsReadOnlyErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageFileIsReadOnlyErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFileInUseError:
-                    MessageFileInUseError UserControl53 = new MessageFileInUseError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
-                    UserControl53.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl53.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl53);
+                    MessageFileInUseError MessageFileInUseErrorDialog = new MessageFileInUseError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
+                    MessageFileInUseErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFileInUseErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageFileInUseErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFileInvalidPathError:
-                    MessageFileInvalidPathError UserControl54 = new MessageFileInvalidPathError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
-                    UserControl54.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl54.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl54);
+                    MessageFileInvalidPathError MessageFileInvalidPathErrorDialog = new MessageFileInvalidPathError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
+                    MessageFileInvalidPathErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFileInvalidPathErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageFileInvalidPathErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFileSaveValidationError:
-                    MessageFileSaveValidationError UserControl55 = new MessageFileSaveValidationError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
-                    UserControl55.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl55.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl55);
+                    MessageFileSaveValidationError MessageFileSaveValidationErrorDialog = new MessageFileSaveValidationError((GlobalEnumerations.IOCategory)Enum.Parse(typeof(GlobalEnumerations.IOCategory), DataObject.ToString()));
+                    MessageFileSaveValidationErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFileSaveValidationErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageFileSaveValidationErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageImportPluginSuccess:
-                    MessageImportPluginSuccess UserControl56 = new MessageImportPluginSuccess();
-                    UserControl56.Margin = new Thickness(0, 16, 10, 0);
+                    MessageImportPluginSuccess MessageImportPluginSuccessDialog = new MessageImportPluginSuccess();
+                    MessageImportPluginSuccessDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject must be a string[] with at least two entries: element 0 is the
                     // source path and element 1 is the destination path. A shorter array throws
                     // IndexOutOfRangeException, and a non-array throws NullReferenceException.
                     string[] SourceANDDestinationPathOfPlugIn = DataObject as string[];
-                    UserControl56.SetPlugInFileName(SourceANDDestinationPathOfPlugIn[0], SourceANDDestinationPathOfPlugIn[1]);
-                    Title = UserControl56.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl56);
+                    MessageImportPluginSuccessDialog.SetPlugInFileName(SourceANDDestinationPathOfPlugIn[0], SourceANDDestinationPathOfPlugIn[1]);
+                    Title = MessageImportPluginSuccessDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageImportPluginSuccessDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageImportPluginAlreadyExists:
-                    MessageImpotPluginAlreadyExists UserControl57 = new MessageImpotPluginAlreadyExists();
-                    UserControl57.Margin = new Thickness(0, 16, 10, 0);
+                    MessageImpotPluginAlreadyExists MessageImportPluginAlreadyExistsDialog = new MessageImpotPluginAlreadyExists();
+                    MessageImportPluginAlreadyExistsDialog.Margin = new Thickness(0, 16, 10, 0);
                     // Same two-element string[] contract as the import-success case: source first,
                     // destination second.
                     string[] SourceANDDestinationPathOfDuplicatedPlugIn = DataObject as string[];
-                    UserControl57.SetPlugInFileName(SourceANDDestinationPathOfDuplicatedPlugIn[0], SourceANDDestinationPathOfDuplicatedPlugIn[1]);
-                    Title = UserControl57.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl57);
+                    MessageImportPluginAlreadyExistsDialog.SetPlugInFileName(SourceANDDestinationPathOfDuplicatedPlugIn[0], SourceANDDestinationPathOfDuplicatedPlugIn[1]);
+                    Title = MessageImportPluginAlreadyExistsDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageImportPluginAlreadyExistsDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageImportPluginError:
-                    MessageImportPluginError UserControl58 = new MessageImportPluginError();
-                    UserControl58.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl58.SetPlugInFileName(DataObject as string);
-                    Title = UserControl58.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl58);
+                    MessageImportPluginError MessageImportPluginErrorDialog = new MessageImportPluginError();
+                    MessageImportPluginErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageImportPluginErrorDialog.SetPlugInFileName(DataObject as string);
+                    Title = MessageImportPluginErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageImportPluginErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageRemoveCableTypeWarning:
-                    MessageRemoveCableTypeWarning UserControl64 = new MessageRemoveCableTypeWarning();
-                    UserControl64.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl64.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl64);
+                    MessageRemoveCableTypeWarning MessageRemoveCableTypeWarningDialog = new MessageRemoveCableTypeWarning();
+                    MessageRemoveCableTypeWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageRemoveCableTypeWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageRemoveCableTypeWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCancelCheckForUpdatesWarning:
-                    MessageCancelCheckForUpdatesWarning UserControl66 = new MessageCancelCheckForUpdatesWarning();
-                    UserControl66.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl66.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl66);
+                    MessageCancelCheckForUpdatesWarning MessageCancelCheckForUpdatesWarningDialog = new MessageCancelCheckForUpdatesWarning();
+                    MessageCancelCheckForUpdatesWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCancelCheckForUpdatesWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCancelCheckForUpdatesWarningDialog);
                     break;
                    
                 case GlobalEnumerations.MessageDialogType.MessageRestartUtilityPrompt:
-                    MessageRestartUtilityPrompt UserControl67 = new MessageRestartUtilityPrompt();
-                    UserControl67.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl67.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl67);
+                    MessageRestartUtilityPrompt MessageRestartUtilityPromptDialog = new MessageRestartUtilityPrompt();
+                    MessageRestartUtilityPromptDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageRestartUtilityPromptDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageRestartUtilityPromptDialog);
                     break;
                   
                 case GlobalEnumerations.MessageDialogType.MessageNetworkConnectionLostError:
-                    MessageNetworkConnectionLostError UserControl65 = new MessageNetworkConnectionLostError();
-                    UserControl65.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl65.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl65);
+                    MessageNetworkConnectionLostError MessageNetworkConnectionLostErrorDialog = new MessageNetworkConnectionLostError();
+                    MessageNetworkConnectionLostErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageNetworkConnectionLostErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageNetworkConnectionLostErrorDialog);
                     break;
                    
 
 
 
                 case GlobalEnumerations.MessageDialogType.MessageADFBackToSimpleWarning:
-                    MessageADFBackToSimpleWarning UserControl68 = new MessageADFBackToSimpleWarning();
-                    UserControl68.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl68.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl68);
+                    MessageADFBackToSimpleWarning MessageADFBackToSimpleWarningDialog = new MessageADFBackToSimpleWarning();
+                    MessageADFBackToSimpleWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFBackToSimpleWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFBackToSimpleWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFRemoveRuleWarning:
-                    MessageADFRemoveRuleWarning UserControl71 = new MessageADFRemoveRuleWarning();
-                    UserControl71.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl71.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl71);
+                    MessageADFRemoveRuleWarning MessageADFRemoveRuleWarningDialog = new MessageADFRemoveRuleWarning();
+                    MessageADFRemoveRuleWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFRemoveRuleWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFRemoveRuleWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFRemoveActionWarning:
-                    MessageADFRemoveActionWarning UserControl72 = new MessageADFRemoveActionWarning();
-                    UserControl72.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl72.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl72);
+                    MessageADFRemoveActionWarning MessageADFRemoveActionWarningDialog = new MessageADFRemoveActionWarning();
+                    MessageADFRemoveActionWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFRemoveActionWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFRemoveActionWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFRemoveActionLastWarning:
-                    MessageADFRemoveLastActionWarning UserControl73 = new MessageADFRemoveLastActionWarning();
-                    UserControl73.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl73.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl73);
+                    MessageADFRemoveLastActionWarning MessageADFRemoveActionLastWarningDialog = new MessageADFRemoveLastActionWarning();
+                    MessageADFRemoveActionLastWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFRemoveActionLastWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFRemoveActionLastWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFExportLibrarySuccess:
-                    MessageADFExportLibrarySuccess UserControl61 = new MessageADFExportLibrarySuccess();
-                    UserControl61.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl61.SetLibraryFileName(DataObject as string);
-                    Title = UserControl61.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl61);
+                    MessageADFExportLibrarySuccess MessageADFExportLibrarySuccessDialog = new MessageADFExportLibrarySuccess();
+                    MessageADFExportLibrarySuccessDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFExportLibrarySuccessDialog.SetLibraryFileName(DataObject as string);
+                    Title = MessageADFExportLibrarySuccessDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFExportLibrarySuccessDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFExportLibraryError:
-                    MessageADFExportLibraryError UserControl62 = new MessageADFExportLibraryError();
-                    UserControl62.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl62.SetLibraryFileName(DataObject as string);
-                    Title = UserControl62.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl62);
+                    MessageADFExportLibraryError MessageADFExportLibraryErrorDialog = new MessageADFExportLibraryError();
+                    MessageADFExportLibraryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFExportLibraryErrorDialog.SetLibraryFileName(DataObject as string);
+                    Title = MessageADFExportLibraryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFExportLibraryErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFExportRuleWarning:
-                    MessageADFRemoveRuleWarning UserControl74 = new MessageADFRemoveRuleWarning();
-                    UserControl74.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl74.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl74);
+                    MessageADFRemoveRuleWarning MessageADFExportRuleWarningDialog = new MessageADFRemoveRuleWarning();
+                    MessageADFExportRuleWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFExportRuleWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFExportRuleWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFImportRuleError:
-                    MessageADFImportRuleError UserControl60 = new MessageADFImportRuleError();
-                    UserControl60.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl60.SetRuleFileName(DataObject as string);
-                    Title = UserControl60.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl60);
+                    MessageADFImportRuleError MessageADFImportRuleErrorDialog = new MessageADFImportRuleError();
+                    MessageADFImportRuleErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFImportRuleErrorDialog.SetRuleFileName(DataObject as string);
+                    Title = MessageADFImportRuleErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFImportRuleErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFImportRuleSuccess:
-                    MessageADFImportRuleSuccess UserControl59 = new MessageADFImportRuleSuccess();
-                    UserControl59.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl59.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl59);
+                    MessageADFImportRuleSuccess MessageADFImportRuleSuccessDialog = new MessageADFImportRuleSuccess();
+                    MessageADFImportRuleSuccessDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFImportRuleSuccessDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFImportRuleSuccessDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFErrorMessage:
-                    MessageADFError UserControl70 = new MessageADFError();
-                    UserControl70.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl70.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl70);
+                    MessageADFError MessageADFErrorMessageDialog = new MessageADFError();
+                    MessageADFErrorMessageDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFErrorMessageDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFErrorMessageDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageADFActionMemoryError:
-                    MessageADFActionMemoryError UserControl75 = new MessageADFActionMemoryError();
-                    UserControl75.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFActionMemoryError MessageADFActionMemoryErrorDialog = new MessageADFActionMemoryError();
+                    MessageADFActionMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
                     // The memory limit arrives as a string and is handed on unparsed. A non-string
                     // DataObject becomes null.
-                    UserControl75.SetMemoryLimit(DataObject as string);
-                    Title = UserControl75.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl75);
+                    MessageADFActionMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = MessageADFActionMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFActionMemoryErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFCriteriaMemoryError:
-                    MessageADFCriteriaMemoryError UserControl77 = new MessageADFCriteriaMemoryError();
-                    UserControl77.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl77.SetMemoryLimit(DataObject as string);
-                    Title = UserControl77.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl77);
+                    MessageADFCriteriaMemoryError MessageADFCriteriaMemoryErrorDialog = new MessageADFCriteriaMemoryError();
+                    MessageADFCriteriaMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFCriteriaMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = MessageADFCriteriaMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFCriteriaMemoryErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFAddToLibrarySuccess:
-                    MessageADFAddToLibrarySuccess UserControl78 = new MessageADFAddToLibrarySuccess();
-                    UserControl78.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl78.SetRuleName(DataObject as string);
-                    Title = UserControl78.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl78);
+                    MessageADFAddToLibrarySuccess MessageADFAddToLibrarySuccessDialog = new MessageADFAddToLibrarySuccess();
+                    MessageADFAddToLibrarySuccessDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFAddToLibrarySuccessDialog.SetRuleName(DataObject as string);
+                    Title = MessageADFAddToLibrarySuccessDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFAddToLibrarySuccessDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFSaveRuleWarning:
-                    MessageADFSaveRuleWarning UserControl83 = new MessageADFSaveRuleWarning();
-                    UserControl83.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl83.SetRuleName(DataObject as string);
-                    Title = UserControl83.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl83);
+                    MessageADFSaveRuleWarning MessageADFSaveRuleWarningDialog = new MessageADFSaveRuleWarning();
+                    MessageADFSaveRuleWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFSaveRuleWarningDialog.SetRuleName(DataObject as string);
+                    Title = MessageADFSaveRuleWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFSaveRuleWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFDuplicateRuleError:
-                    MessageADFDuplicateRuleError UserControl84 = new MessageADFDuplicateRuleError();
-                    UserControl84.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl84.SetRuleName(DataObject as string);
-                    Title = UserControl84.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl84);
+                    MessageADFDuplicateRuleError MessageADFDuplicateRuleErrorDialog = new MessageADFDuplicateRuleError();
+                    MessageADFDuplicateRuleErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFDuplicateRuleErrorDialog.SetRuleName(DataObject as string);
+                    Title = MessageADFDuplicateRuleErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFDuplicateRuleErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageADFInvalidName:
-                    MessageADFInvalidRuleName UserControl85 = new MessageADFInvalidRuleName();
-                    UserControl85.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl85.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl85);
+                    MessageADFInvalidRuleName MessageADFInvalidNameDialog = new MessageADFInvalidRuleName();
+                    MessageADFInvalidNameDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageADFInvalidNameDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFInvalidNameDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFAddToLibraryNameError:
-                    MessageADFAddToLibraryNameError UserControl79 = new MessageADFAddToLibraryNameError();
-                    UserControl79.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl79.SetRuleName(DataObject as string);
-                    Title = UserControl79.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl79);
+                    MessageADFAddToLibraryNameError MessageADFAddToLibraryNameErrorDialog = new MessageADFAddToLibraryNameError();
+                    MessageADFAddToLibraryNameErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFAddToLibraryNameErrorDialog.SetRuleName(DataObject as string);
+                    Title = MessageADFAddToLibraryNameErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFAddToLibraryNameErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageRebootBarcodeWarning:
-                    MessageRebootBarcodeWarning UserControl86 = new MessageRebootBarcodeWarning();
-                    UserControl86.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl86.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl86);
+                    MessageRebootBarcodeWarning MessageRebootBarcodeWarningDialog = new MessageRebootBarcodeWarning();
+                    MessageRebootBarcodeWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageRebootBarcodeWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageRebootBarcodeWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFRuleMemoryError:
-                    MessageADFRuleMemoryError UserControl80 = new MessageADFRuleMemoryError();
-                    UserControl80.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl80.SetMemoryLimit(DataObject as string);
-                    Title = UserControl80.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl80);
+                    MessageADFRuleMemoryError MessageADFRuleMemoryErrorDialog = new MessageADFRuleMemoryError();
+                    MessageADFRuleMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFRuleMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = MessageADFRuleMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFRuleMemoryErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFIncompatibleRuleError:
-                    MessageADFIncompatibleRuleError UserControl82 = new MessageADFIncompatibleRuleError();
-                    UserControl82.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl82.SetRuleName(DataObject as string);
-                    Title = UserControl82.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl82);
+                    MessageADFIncompatibleRuleError MessageADFIncompatibleRuleErrorDialog = new MessageADFIncompatibleRuleError();
+                    MessageADFIncompatibleRuleErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFIncompatibleRuleErrorDialog.SetRuleName(DataObject as string);
+                    Title = MessageADFIncompatibleRuleErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFIncompatibleRuleErrorDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageInvalidActionValueError:
-                    MessageInvalidActionValueError UserControl76 = new MessageInvalidActionValueError();
-                    UserControl76.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl76.SetDataType(DataObject as string);
-                    Title = UserControl76.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl76);
+                    MessageInvalidActionValueError MessageInvalidActionValueErrorDialog = new MessageInvalidActionValueError();
+                    MessageInvalidActionValueErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageInvalidActionValueErrorDialog.SetDataType(DataObject as string);
+                    Title = MessageInvalidActionValueErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageInvalidActionValueErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageADFRuleModifyMemoryError:
-                    MessageADFRuleModifyMemoryError UserControl81 = new MessageADFRuleModifyMemoryError();
-                    UserControl81.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl81.SetMemoryLimit(DataObject as string);
-                    Title = UserControl81.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl81);
+                    MessageADFRuleModifyMemoryError MessageADFRuleModifyMemoryErrorDialog = new MessageADFRuleModifyMemoryError();
+                    MessageADFRuleModifyMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageADFRuleModifyMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = MessageADFRuleModifyMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageADFRuleModifyMemoryErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageInvalidFileError:
-                    MessageInvalidFileError UserControl63 = new MessageInvalidFileError();
-                    UserControl63.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl63.SetFileName(DataObject as string);
-                    Title = UserControl63.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl63);
+                    MessageInvalidFileError MessageInvalidFileErrorDialog = new MessageInvalidFileError();
+                    MessageInvalidFileErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageInvalidFileErrorDialog.SetFileName(DataObject as string);
+                    Title = MessageInvalidFileErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageInvalidFileErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageWhatIsHotSwap:
-                    MessageWhatIsHotSwap UserControl87 = new MessageWhatIsHotSwap();
-                    UserControl87.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl87.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl87);
+                    MessageWhatIsHotSwap MessageWhatIsHotSwapDialog = new MessageWhatIsHotSwap();
+                    MessageWhatIsHotSwapDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageWhatIsHotSwapDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageWhatIsHotSwapDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageGetParameterChoice:
-                    MessageGetParameterChoice UserControl172 = new MessageGetParameterChoice();
-                    UserControl172.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl172.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl172);
+                    MessageGetParameterChoice MessageGetParameterChoiceDialog = new MessageGetParameterChoice();
+                    MessageGetParameterChoiceDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageGetParameterChoiceDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageGetParameterChoiceDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageNoPluginForExistingFirmwareWarning:
-                    MessageNoPluginForExistingFirmwareWarning UserControl89 = new MessageNoPluginForExistingFirmwareWarning();
-                    UserControl89.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl89.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl89);
+                    MessageNoPluginForExistingFirmwareWarning MessageNoPluginForExistingFirmwareWarningDialog = new MessageNoPluginForExistingFirmwareWarning();
+                    MessageNoPluginForExistingFirmwareWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageNoPluginForExistingFirmwareWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageNoPluginForExistingFirmwareWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDowngradeFirmwareWarning:
-                    MessageDowngradeFirmwareWarning UserControl90 = new MessageDowngradeFirmwareWarning();
-                    UserControl90.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl90.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl90);
+                    MessageDowngradeFirmwareWarning MessageDowngradeFirmwareWarningDialog = new MessageDowngradeFirmwareWarning();
+                    MessageDowngradeFirmwareWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDowngradeFirmwareWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDowngradeFirmwareWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCustomerFirmwareUpdateWarning:
-                    MessageCustomerFirmwareUpdateWarning UserControl91 = new MessageCustomerFirmwareUpdateWarning();
-                    UserControl91.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl91.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl91);
+                    MessageCustomerFirmwareUpdateWarning MessageCustomerFirmwareUpdateWarningDialog = new MessageCustomerFirmwareUpdateWarning();
+                    MessageCustomerFirmwareUpdateWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCustomerFirmwareUpdateWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCustomerFirmwareUpdateWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageNoUSBScannersFound:
-                    MessageNoUSBScannersFound UserControl100 = new MessageNoUSBScannersFound();
-                    UserControl100.Margin = new Thickness(0, 16, 10, 0);
+                    MessageNoUSBScannersFound MessageNoUSBScannersFoundDialog = new MessageNoUSBScannersFound();
+                    MessageNoUSBScannersFoundDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject must be a boxed bool. A null or non-bool value throws during the
                     // unboxing cast.
-                    UserControl100.setMode((bool)DataObject);
-                    Title = UserControl100.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl100);
+                    MessageNoUSBScannersFoundDialog.setMode((bool)DataObject);
+                    Title = MessageNoUSBScannersFoundDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageNoUSBScannersFoundDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDSLNoUSBScannersFound:
-                    MessageNoUSBScannersFoundDSL UserControl101 = new MessageNoUSBScannersFoundDSL();
-                    UserControl101.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl101.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl101);
+                    MessageNoUSBScannersFoundDSL MessageDSLNoUSBScannersFoundDialog = new MessageNoUSBScannersFoundDSL();
+                    MessageDSLNoUSBScannersFoundDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDSLNoUSBScannersFoundDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDSLNoUSBScannersFoundDialog);
                     break;  
 
                 case GlobalEnumerations.MessageDialogType.MessageDSLOpen:
-                    MessageDSLOpen UserControl103 = new MessageDSLOpen();
-                    UserControl103.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl103.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl103);
+                    MessageDSLOpen MessageDSLOpenDialog = new MessageDSLOpen();
+                    MessageDSLOpenDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDSLOpenDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDSLOpenDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDSLSwitchMode:
-                    MessageDSLOpen UserControl104 = new MessageDSLOpen();
-                    UserControl104.Margin = new Thickness(0, 16, 10, 0);
+                    MessageDSLOpen MessageDSLSwitchModeDialog = new MessageDSLOpen();
+                    MessageDSLSwitchModeDialog.Margin = new Thickness(0, 16, 10, 0);
                     // MessageDSLSwitchMode reuses the MessageDSLOpen panel and only changes its
                     // mode before the title is read, so the title reflects the switched mode.
-                    UserControl104.SwitchToDirectAccessMode();
-                    Title = UserControl104.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl104);
+                    MessageDSLSwitchModeDialog.SwitchToDirectAccessMode();
+                    Title = MessageDSLSwitchModeDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDSLSwitchModeDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDSLErrorMessage:
-                    MessageDSLError UserControl102 = new MessageDSLError();
-                    UserControl102.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl102.SetErrorDetails(DataObject as string);
-                    Title = UserControl102.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl102);
+                    MessageDSLError MessageDSLErrorMessageDialog = new MessageDSLError();
+                    MessageDSLErrorMessageDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageDSLErrorMessageDialog.SetErrorDetails(DataObject as string);
+                    Title = MessageDSLErrorMessageDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDSLErrorMessageDialog);
                     break;
                    
 
                 case GlobalEnumerations.MessageDialogType.MessageFirmwareSelectError:
-                    MessageFirmwareSelectError UserControl92 = new MessageFirmwareSelectError();
-                    UserControl92.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl92.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl92);
+                    MessageFirmwareSelectError MessageFirmwareSelectErrorDialog = new MessageFirmwareSelectError();
+                    MessageFirmwareSelectErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFirmwareSelectErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageFirmwareSelectErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFirmwareUpdateScannerError:
-                    MessageFirmwareUpdateScannerError UserControl95 = new MessageFirmwareUpdateScannerError();
-                    UserControl95.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl95.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl95);
+                    MessageFirmwareUpdateScannerError MessageFirmwareUpdateScannerErrorDialog = new MessageFirmwareUpdateScannerError();
+                    MessageFirmwareUpdateScannerErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFirmwareUpdateScannerErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageFirmwareUpdateScannerErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigIncompatible:
-                    MessageConfigIncompatible UserControl43 = new MessageConfigIncompatible();
-                    UserControl43.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl43.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl43);
+                    MessageConfigIncompatible MessageConfigIncompatibleDialog = new MessageConfigIncompatible();
+                    MessageConfigIncompatibleDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigIncompatibleDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigIncompatibleDialog);
                     break;
                     
 
                 case GlobalEnumerations.MessageDialogType.MessageConfigFirmwareIncompatible:
-                    MessageConfigFirmwareIncompatible UserControl44 = new MessageConfigFirmwareIncompatible();
-                    UserControl44.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl44.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl44);
+                    MessageConfigFirmwareIncompatible MessageConfigFirmwareIncompatibleDialog = new MessageConfigFirmwareIncompatible();
+                    MessageConfigFirmwareIncompatibleDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageConfigFirmwareIncompatibleDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageConfigFirmwareIncompatibleDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageFirmwareDownloadNotSupportedError:
-                    MessageFirmwareDownloadNotSupportedError UserControl93 = new MessageFirmwareDownloadNotSupportedError();
-                    UserControl93.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl93.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl93);
+                    MessageFirmwareDownloadNotSupportedError MessageFirmwareDownloadNotSupportedErrorDialog = new MessageFirmwareDownloadNotSupportedError();
+                    MessageFirmwareDownloadNotSupportedErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFirmwareDownloadNotSupportedErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageFirmwareDownloadNotSupportedErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCableSettingsChanged:
-                    MessageCableSettingsChangedWarning UserControl97 = new MessageCableSettingsChangedWarning();
-                    UserControl97.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl97.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl97);
+                    MessageCableSettingsChangedWarning MessageCableSettingsChangedDialog = new MessageCableSettingsChangedWarning();
+                    MessageCableSettingsChangedDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCableSettingsChangedDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCableSettingsChangedDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageWarningFirmwareBluetoothRestriction:
-                    MessageFirmwareUpdateRestrictionForBluetooth UserControl94 = new MessageFirmwareUpdateRestrictionForBluetooth();
-                    UserControl94.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl94.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl94);
+                    MessageFirmwareUpdateRestrictionForBluetooth MessageWarningFirmwareBluetoothRestrictionDialog = new MessageFirmwareUpdateRestrictionForBluetooth();
+                    MessageWarningFirmwareBluetoothRestrictionDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageWarningFirmwareBluetoothRestrictionDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageWarningFirmwareBluetoothRestrictionDialog);
                     break;  
 
                 case GlobalEnumerations.MessageDialogType.MessageOtherFirmwareVersionSelected:
                     // DataObject must be a ScannerPlugInVersion. The false argument distinguishes
                     // this case from MessageMDFPluginVersionUpdated, which builds the same panel
                     // with true.
-                    MessageLatestPluginSelected UserControl98 = new MessageLatestPluginSelected((NGSolutionGlobals.ScannerPlugInVersion)DataObject,false);
-                    UserControl98.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl98.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl98);
+                    MessageLatestPluginSelected MessageOtherFirmwareVersionSelectedDialog = new MessageLatestPluginSelected((NGSolutionGlobals.ScannerPlugInVersion)DataObject,false);
+                    MessageOtherFirmwareVersionSelectedDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageOtherFirmwareVersionSelectedDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageOtherFirmwareVersionSelectedDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessagePreferencesReset:
-                    MessagePreferencesReset UserControl105 = new MessagePreferencesReset();
-                    UserControl105.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl105.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl105);
+                    MessagePreferencesReset MessagePreferencesResetDialog = new MessagePreferencesReset();
+                    MessagePreferencesResetDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessagePreferencesResetDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessagePreferencesResetDialog);
                     break;
                    
                 case GlobalEnumerations.MessageDialogType.MessagePreferencesExit:
-                    MessagePreferencesExit UserControl106 = new MessagePreferencesExit();
-                    UserControl106.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl106.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl106);
+                    MessagePreferencesExit MessagePreferencesExitDialog = new MessagePreferencesExit();
+                    MessagePreferencesExitDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessagePreferencesExitDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessagePreferencesExitDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewClearEvents:
-                    MessageDataViewClearLog UserControl109 = new MessageDataViewClearLog();
-                    UserControl109.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl109.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl109);
+                    MessageDataViewClearLog MessageDataViewClearEventsDialog = new MessageDataViewClearLog();
+                    MessageDataViewClearEventsDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewClearEventsDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewClearEventsDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewExitSession:
-                    MessageDataViewExitSession UserControl111 = new MessageDataViewExitSession();
-                    UserControl111.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl111.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl111);
+                    MessageDataViewExitSession MessageDataViewExitSessionDialog = new MessageDataViewExitSession();
+                    MessageDataViewExitSessionDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewExitSessionDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewExitSessionDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewScannerBusy:
-                    MessageDataViewScannerBusy UserControl112 = new MessageDataViewScannerBusy();
-                    UserControl112.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl112.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl112);
+                    MessageDataViewScannerBusy MessageDataViewScannerBusyDialog = new MessageDataViewScannerBusy();
+                    MessageDataViewScannerBusyDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewScannerBusyDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewScannerBusyDialog);
                     break; 
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewDeleteImage:
-                    MessageDataViewDeleteImage UserControl113 = new MessageDataViewDeleteImage();
-                    UserControl113.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl113.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl113);
+                    MessageDataViewDeleteImage MessageDataViewDeleteImageDialog = new MessageDataViewDeleteImage();
+                    MessageDataViewDeleteImageDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewDeleteImageDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewDeleteImageDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewDeleteAllImages:
-                    MessageDataViewDeleteAllImages UserControl110 = new MessageDataViewDeleteAllImages();
-                    UserControl110.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl110.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl110);
+                    MessageDataViewDeleteAllImages MessageDataViewDeleteAllImagesDialog = new MessageDataViewDeleteAllImages();
+                    MessageDataViewDeleteAllImagesDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewDeleteAllImagesDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewDeleteAllImagesDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewScannerError:
-                    MessageScannerSelectedInDataViewWarning UserControl114 = new MessageScannerSelectedInDataViewWarning();
-                    UserControl114.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl114.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl114);
+                    MessageScannerSelectedInDataViewWarning MessageDataViewScannerErrorDialog = new MessageScannerSelectedInDataViewWarning();
+                    MessageDataViewScannerErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewScannerErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewScannerErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewBluetoothWarning:
-                    MessageDataViewBluetoothWarning UserControl115 = new MessageDataViewBluetoothWarning();
-                    UserControl115.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl115.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl115);
+                    MessageDataViewBluetoothWarning MessageDataViewBluetoothWarningDialog = new MessageDataViewBluetoothWarning();
+                    MessageDataViewBluetoothWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewBluetoothWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewBluetoothWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewDataLogFullWarning:
-                    MessageDataViewDataLogFullWarning UserControl116 = new MessageDataViewDataLogFullWarning();
-                    UserControl116.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl116.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl116);
+                    MessageDataViewDataLogFullWarning MessageDataViewDataLogFullWarningDialog = new MessageDataViewDataLogFullWarning();
+                    MessageDataViewDataLogFullWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewDataLogFullWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewDataLogFullWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewImageLogFullWarning:
-                    MessageDataViewImageLogFullWarning UserControl117 = new MessageDataViewImageLogFullWarning();
-                    UserControl117.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl117.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl117);
+                    MessageDataViewImageLogFullWarning MessageDataViewImageLogFullWarningDialog = new MessageDataViewImageLogFullWarning();
+                    MessageDataViewImageLogFullWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewImageLogFullWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewImageLogFullWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewSaveDataWarning:
-                    MessageDataViewSaveDataWarning UserControl118 = new MessageDataViewSaveDataWarning();
-                    UserControl118.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl118.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl118);
+                    MessageDataViewSaveDataWarning MessageDataViewSaveDataWarningDialog = new MessageDataViewSaveDataWarning();
+                    MessageDataViewSaveDataWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewSaveDataWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewSaveDataWarningDialog);
                     break; 
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewPlugInMissMatch:
-                    MessageDataViewPlugInMissMatch UserControl119 = new MessageDataViewPlugInMissMatch();
-                    UserControl119.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl119.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl119);
+                    MessageDataViewPlugInMissMatch MessageDataViewPlugInMissMatchDialog = new MessageDataViewPlugInMissMatch();
+                    MessageDataViewPlugInMissMatchDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewPlugInMissMatchDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewPlugInMissMatchDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewSaveImageSettingsWarning:
-                    MessageDataViewSaveImageSettingsWarning UserControl120 = new MessageDataViewSaveImageSettingsWarning();
-                    UserControl120.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl120.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl120);
+                    MessageDataViewSaveImageSettingsWarning MessageDataViewSaveImageSettingsWarningDialog = new MessageDataViewSaveImageSettingsWarning();
+                    MessageDataViewSaveImageSettingsWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewSaveImageSettingsWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewSaveImageSettingsWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewLoadSettingsBeforeCaptureWarning:
-                    MessageDataViewLoadSettingsBeforeCaptureWarning UserControl121 = new MessageDataViewLoadSettingsBeforeCaptureWarning();
-                    UserControl121.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl121.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl121);
+                    MessageDataViewLoadSettingsBeforeCaptureWarning MessageDataViewLoadSettingsBeforeCaptureWarningDialog = new MessageDataViewLoadSettingsBeforeCaptureWarning();
+                    MessageDataViewLoadSettingsBeforeCaptureWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewLoadSettingsBeforeCaptureWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewLoadSettingsBeforeCaptureWarningDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageDataViewLoadSettingsBeforeScrollWarning:
-                    MessageDataViewLoadSettingsBeforeScrollWarning UserControl122 = new MessageDataViewLoadSettingsBeforeScrollWarning();
-                    UserControl122.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl122.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl122);
+                    MessageDataViewLoadSettingsBeforeScrollWarning MessageDataViewLoadSettingsBeforeScrollWarningDialog = new MessageDataViewLoadSettingsBeforeScrollWarning();
+                    MessageDataViewLoadSettingsBeforeScrollWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataViewLoadSettingsBeforeScrollWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataViewLoadSettingsBeforeScrollWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageImageSettingsBaseLine:
-                    MessageImageSettingsBaseLine UserControl123 = new MessageImageSettingsBaseLine();
-                    UserControl123.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl123.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl123);
+                    MessageImageSettingsBaseLine MessageImageSettingsBaseLineDialog = new MessageImageSettingsBaseLine();
+                    MessageImageSettingsBaseLineDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageImageSettingsBaseLineDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageImageSettingsBaseLineDialog);
                     break;
 
 
                 case GlobalEnumerations.MessageDialogType.MessageFirmwareBluetoothMultipointWarning:
-                    MessageFirmwareBluetoothMultipointWarning UserControl96 = new MessageFirmwareBluetoothMultipointWarning();
-                    UserControl96.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl96.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl96);
+                    MessageFirmwareBluetoothMultipointWarning MessageFirmwareBluetoothMultipointWarningDialog = new MessageFirmwareBluetoothMultipointWarning();
+                    MessageFirmwareBluetoothMultipointWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFirmwareBluetoothMultipointWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageFirmwareBluetoothMultipointWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSOpenFileNotFoundError:
-                    MessageSMSOpenFileNotFoundError UserControl125 = new MessageSMSOpenFileNotFoundError();
-                    UserControl125.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl125.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl125);
+                    MessageSMSOpenFileNotFoundError MessageSMSOpenFileNotFoundErrorDialog = new MessageSMSOpenFileNotFoundError();
+                    MessageSMSOpenFileNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSOpenFileNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSOpenFileNotFoundErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCompatibleConfigWarning:
-                    MessageCompatibleConfigWarning UserControl37 = new MessageCompatibleConfigWarning();
-                    UserControl37.Margin = new Thickness(0, 16, 10, 0);
+                    MessageCompatibleConfigWarning MessageCompatibleConfigWarningDialog = new MessageCompatibleConfigWarning();
+                    MessageCompatibleConfigWarningDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject must be an IncompatiblePluginDialogData. The direct cast throws
                     // InvalidCastException for another type and passes null through unchanged.
-                    UserControl37.SetFirmwareState((IncompatiblePluginDialogData)DataObject);
-                    Title = UserControl37.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl37);
+                    MessageCompatibleConfigWarningDialog.SetFirmwareState((IncompatiblePluginDialogData)DataObject);
+                    Title = MessageCompatibleConfigWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCompatibleConfigWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSOpenValidationError:
-                    MessageSMSOpenValidationError UserControl126 = new MessageSMSOpenValidationError();
-                    UserControl126.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl126.SetSMSFileName(DataObject as string);
-                    Title = UserControl126.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl126);
+                    MessageSMSOpenValidationError MessageSMSOpenValidationErrorDialog = new MessageSMSOpenValidationError();
+                    MessageSMSOpenValidationErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageSMSOpenValidationErrorDialog.SetSMSFileName(DataObject as string);
+                    Title = MessageSMSOpenValidationErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSOpenValidationErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSWarningDeleteDevice:
-                    MessageSMSDeleteDeviceWarning UserControl127 = new MessageSMSDeleteDeviceWarning();
-                    UserControl127.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl127.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl127);
+                    MessageSMSDeleteDeviceWarning MessageSMSWarningDeleteDeviceDialog = new MessageSMSDeleteDeviceWarning();
+                    MessageSMSWarningDeleteDeviceDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSWarningDeleteDeviceDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSWarningDeleteDeviceDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSPackageIncompleteWarning:
-                    MessageSMSPackageIncompleteWarning UserControl128 = new MessageSMSPackageIncompleteWarning();
-                    UserControl128.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl128.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl128);
+                    MessageSMSPackageIncompleteWarning MessageSMSPackageIncompleteWarningDialog = new MessageSMSPackageIncompleteWarning();
+                    MessageSMSPackageIncompleteWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSPackageIncompleteWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSPackageIncompleteWarningDialog);
                     break;
                 
                 case GlobalEnumerations.MessageDialogType.MessageGenericWhatIsthis:
                     // DataObject must be a string[] with at least two entries, passed as the
                     // panel's first two constructor arguments.
-                    MessageGenericWhatIsthis UserControl129 = new MessageGenericWhatIsthis(((string[])DataObject)[0],((string[])DataObject)[1]);
+                    MessageGenericWhatIsthis MessageGenericWhatIsthisDialog = new MessageGenericWhatIsthis(((string[])DataObject)[0],((string[])DataObject)[1]);
                     // Entries 2 and 3 are used only when the array has exactly four elements and
                     // neither entry is null. Arrays of length 2, 3 or 5 simply get no hyperlink,
                     // and no exception is raised.
                     if (((string[])DataObject).Length == 4 && ((string[])DataObject)[2] != null && ((string[])DataObject)[3] != null)
                     {
-                        UserControl129.SetHyperlink(((string[])DataObject)[2], ((string[])DataObject)[3]);
+                        MessageGenericWhatIsthisDialog.SetHyperlink(((string[])DataObject)[2], ((string[])DataObject)[3]);
                     }
-                    UserControl129.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl129.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl129);
+                    MessageGenericWhatIsthisDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageGenericWhatIsthisDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageGenericWhatIsthisDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageGenericWhatIsthisIncWidth:
                     // Same string[] contract as MessageGenericWhatIsthis. The only difference is
                     // the IncreaseTextWidth call below.
-                    MessageGenericWhatIsthis UserControl130 = new MessageGenericWhatIsthis(((string[])DataObject)[0],((string[])DataObject)[1]);
+                    MessageGenericWhatIsthis MessageGenericWhatIsthisIncWidthDialog = new MessageGenericWhatIsthis(((string[])DataObject)[0],((string[])DataObject)[1]);
                     if (((string[])DataObject).Length == 4 && ((string[])DataObject)[2] != null && ((string[])DataObject)[3] != null)
                     {
-                        UserControl130.SetHyperlink(((string[])DataObject)[2], ((string[])DataObject)[3]);
+                        MessageGenericWhatIsthisIncWidthDialog.SetHyperlink(((string[])DataObject)[2], ((string[])DataObject)[3]);
                     }
-                    UserControl130.IncreaseTextWidth();
+                    MessageGenericWhatIsthisIncWidthDialog.IncreaseTextWidth();
 
-                    UserControl130.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl130.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl130);
+                    MessageGenericWhatIsthisIncWidthDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageGenericWhatIsthisIncWidthDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageGenericWhatIsthisIncWidthDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSWarningDeviceLimitExceededWarning:
-                    MessageSMSDeviceLimitExceedError UserControl132 = new MessageSMSDeviceLimitExceedError();
-                    UserControl132.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl132.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl132);
+                    MessageSMSDeviceLimitExceedError MessageSMSWarningDeviceLimitExceededWarningDialog = new MessageSMSDeviceLimitExceedError();
+                    MessageSMSWarningDeviceLimitExceededWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSWarningDeviceLimitExceededWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSWarningDeviceLimitExceededWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSNoConfigFileSelectedWarning:
-                    MessageSMSNoConfigFileSelectedError UserControl133 = new MessageSMSNoConfigFileSelectedError();
+                    MessageSMSNoConfigFileSelectedError MessageSMSNoConfigFileSelectedWarningDialog = new MessageSMSNoConfigFileSelectedError();
                     // true and false select between the two texts of this shared panel; the
                     // no-folder case further down passes false.
-                    UserControl133.setText(true);
-                    UserControl133.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl133.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl133);
+                    MessageSMSNoConfigFileSelectedWarningDialog.setText(true);
+                    MessageSMSNoConfigFileSelectedWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSNoConfigFileSelectedWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSNoConfigFileSelectedWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSavedUnsavedSMSDataWarning:
-                    MessageSavedUnsavedSMSDataWarning UserControl134 = new MessageSavedUnsavedSMSDataWarning();
-                    UserControl134.SetPackageName(DataObject as string);
-                    UserControl134.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl134.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl134);
+                    MessageSavedUnsavedSMSDataWarning MessageSavedUnsavedSMSDataWarningDialog = new MessageSavedUnsavedSMSDataWarning();
+                    MessageSavedUnsavedSMSDataWarningDialog.SetPackageName(DataObject as string);
+                    MessageSavedUnsavedSMSDataWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSavedUnsavedSMSDataWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSavedUnsavedSMSDataWarningDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSEventSelectionError:
-                    MessageSMSEventSelectionError UserControl135 = new MessageSMSEventSelectionError();
-                    UserControl135.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl135.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl135);
+                    MessageSMSEventSelectionError MessageSMSEventSelectionErrorDialog = new MessageSMSEventSelectionError();
+                    MessageSMSEventSelectionErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSEventSelectionErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSEventSelectionErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSConfigIncompatible:
                     // DataObject must be a string[] with at least two entries, passed in order to
                     // the panel constructor.
-                    MessageSMSConfigIncompatible UserControl136 = new MessageSMSConfigIncompatible(((string[])DataObject)[0], ((string[])DataObject)[1]);
-                    UserControl136.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl136.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl136);
+                    MessageSMSConfigIncompatible MessageSMSConfigIncompatibleDialog = new MessageSMSConfigIncompatible(((string[])DataObject)[0], ((string[])DataObject)[1]);
+                    MessageSMSConfigIncompatibleDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSConfigIncompatibleDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSConfigIncompatibleDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageAddNewDeviceGroup:
-                    MessageAddNewDeviceGroup UserControl138 = new MessageAddNewDeviceGroup();
-                    UserControl138.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl138.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl138);
+                    MessageAddNewDeviceGroup MessageAddNewDeviceGroupDialog = new MessageAddNewDeviceGroup();
+                    MessageAddNewDeviceGroupDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageAddNewDeviceGroupDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageAddNewDeviceGroupDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageChangeModelInDevice:
-                    MessageChangeModelInDeviceGroup UserControl139 = new MessageChangeModelInDeviceGroup();
-                    UserControl139.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl139.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl139);
+                    MessageChangeModelInDeviceGroup MessageChangeModelInDeviceDialog = new MessageChangeModelInDeviceGroup();
+                    MessageChangeModelInDeviceDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageChangeModelInDeviceDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageChangeModelInDeviceDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSMSWarningDeviceAlreadySelectedError:
-                    MessageSMSDeviceAlreadySelectedError UserControl140 = new MessageSMSDeviceAlreadySelectedError();
-                    UserControl140.SetMessage(false);
-                    UserControl140.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl140.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl140);
+                    MessageSMSDeviceAlreadySelectedError MessageSMSWarningDeviceAlreadySelectedErrorDialog = new MessageSMSDeviceAlreadySelectedError();
+                    MessageSMSWarningDeviceAlreadySelectedErrorDialog.SetMessage(false);
+                    MessageSMSWarningDeviceAlreadySelectedErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSWarningDeviceAlreadySelectedErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSWarningDeviceAlreadySelectedErrorDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesScannerNotFoundInfo:
                     // DataObject must be a SortedDictionary keyed by string with
                     // ScannerPlugInVersion values; the direct cast throws for any other type.
-                    MessageCheckForUpdatesScannerNotFoundInfo UserControl142 = new MessageCheckForUpdatesScannerNotFoundInfo((SortedDictionary<String, ScannerPlugInVersion>)DataObject);
-                    UserControl142.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl142.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl142);
+                    MessageCheckForUpdatesScannerNotFoundInfo MessageCheckForUpdatesScannerNotFoundInfoDialog = new MessageCheckForUpdatesScannerNotFoundInfo((SortedDictionary<String, ScannerPlugInVersion>)DataObject);
+                    MessageCheckForUpdatesScannerNotFoundInfoDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCheckForUpdatesScannerNotFoundInfoDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageCheckForUpdatesScannerNotFoundInfoDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageDataFormatterEnableParsingMessage:
                     DLEnableParsingMessage DLMessageEnableParsing = new DLEnableParsingMessage();
@@ -1058,10 +1058,10 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(StatsNotFoundDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageDataFormatterDFLib:
-                    MessageDataViewCustomDefaultsWarning UserControl124 = new MessageDataViewCustomDefaultsWarning();
-                    UserControl124.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl124.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl124);
+                    MessageDataViewCustomDefaultsWarning MessageDataFormatterDFLibDialog = new MessageDataViewCustomDefaultsWarning();
+                    MessageDataFormatterDFLibDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageDataFormatterDFLibDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageDataFormatterDFLibDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageStatsConfirmClosingTab:
                     StatisticsCloseTab StatsCloseTabDialog = new StatisticsCloseTab(DataObject as string);
@@ -1076,35 +1076,35 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(StatsResetCategoryDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSTATSWarningStagePackageIncompleteError:
-                    MessageStagingPackageIncompleteWarning UserControl167 = new MessageStagingPackageIncompleteWarning();
-                    UserControl167.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl167.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl167);
+                    MessageStagingPackageIncompleteWarning MessageSTATSWarningStagePackageIncompleteErrorDialog = new MessageStagingPackageIncompleteWarning();
+                    MessageSTATSWarningStagePackageIncompleteErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSTATSWarningStagePackageIncompleteErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSTATSWarningStagePackageIncompleteErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSTATSSavedUnSavedStagingDataWarning:
-                    MessageSavedUnsavedStagingDataWarning UserControl168 = new MessageSavedUnsavedStagingDataWarning();
-                    UserControl168.SetPackageName(DataObject as string);
-                    UserControl168.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl168.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl168);
+                    MessageSavedUnsavedStagingDataWarning MessageSTATSSavedUnSavedStagingDataWarningDialog = new MessageSavedUnsavedStagingDataWarning();
+                    MessageSTATSSavedUnSavedStagingDataWarningDialog.SetPackageName(DataObject as string);
+                    MessageSTATSSavedUnSavedStagingDataWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSTATSSavedUnSavedStagingDataWarningDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSTATSSavedUnSavedStagingDataWarningDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSTATSOpenFlashDriveFileNotFoundError:
-                    StagingFlashDriveFileNotFound UserControl169 = new StagingFlashDriveFileNotFound();
-                    UserControl169.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl169.tbTitle.Text;
-                    gdChildContainer.Children.Add(UserControl169);
+                    StagingFlashDriveFileNotFound MessageSTATSOpenFlashDriveFileNotFoundErrorDialog = new StagingFlashDriveFileNotFound();
+                    MessageSTATSOpenFlashDriveFileNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSTATSOpenFlashDriveFileNotFoundErrorDialog.tbTitle.Text;
+                    gdChildContainer.Children.Add(MessageSTATSOpenFlashDriveFileNotFoundErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageStatsOpenFileNotFoundErrorStagingParameters:
-                    MessageSTATOpenFileNotFoundError UserControl166 = new MessageSTATOpenFileNotFoundError();
-                    UserControl166.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl166.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl166);
+                    MessageSTATOpenFileNotFoundError MessageStatsOpenFileNotFoundErrorStagingParametersDialog = new MessageSTATOpenFileNotFoundError();
+                    MessageStatsOpenFileNotFoundErrorStagingParametersDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageStatsOpenFileNotFoundErrorStagingParametersDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageStatsOpenFileNotFoundErrorStagingParametersDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageFIleFolderExistsError:
-                    MessageFolderExistsError UserControl170 = new MessageFolderExistsError();
-                    UserControl170.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl170.GetMessageTitle();
-                    gdChildContainer.Children.Add(UserControl170);
+                    MessageFolderExistsError MessageFIleFolderExistsErrorDialog = new MessageFolderExistsError();
+                    MessageFIleFolderExistsErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageFIleFolderExistsErrorDialog.GetMessageTitle();
+                    gdChildContainer.Children.Add(MessageFIleFolderExistsErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSMSWarningDeviceLimitExceededWarningStagingFlash:
                     MessageSMSDeviceLimitExceedError MessageSMSDeviceLimitExceedErrorFlashDialog = new MessageSMSDeviceLimitExceedError();
@@ -1161,10 +1161,10 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(DLMessageWarningAdd);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesNetworkRequirements:
-                    CheckForUpdatesNetworkRequirements UserControl179 = new CheckForUpdatesNetworkRequirements();
-                    UserControl179.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl179.tbkMessageTitle.Text;
-                    gdChildContainer.Children.Add(UserControl179);
+                    CheckForUpdatesNetworkRequirements MessageCheckForUpdatesNetworkRequirementsDialog = new CheckForUpdatesNetworkRequirements();
+                    MessageCheckForUpdatesNetworkRequirementsDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageCheckForUpdatesNetworkRequirementsDialog.tbkMessageTitle.Text;
+                    gdChildContainer.Children.Add(MessageCheckForUpdatesNetworkRequirementsDialog);
                     break;
 
                 case GlobalEnumerations.MessageDialogType.MessageSFDOpenFileNotFoundError:
@@ -1227,10 +1227,10 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(MessageDialogSelectScanner);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSMSDisableParameterBarcodes:
-                    SMSConfirmDisableParamBarcodes UserControl145 = new SMSConfirmDisableParamBarcodes();
-                    UserControl145.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl145.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl145);
+                    SMSConfirmDisableParamBarcodes MessageSMSDisableParameterBarcodesDialog = new SMSConfirmDisableParamBarcodes();
+                    MessageSMSDisableParameterBarcodesDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSMSDisableParameterBarcodesDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSMSDisableParameterBarcodesDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesNoUpdates:
                     UpdateHistoryReport_NoUpdates NoUpdatesReport = new UpdateHistoryReport_NoUpdates();
@@ -1269,13 +1269,13 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(PrefixSuffixDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSTATSOpenDeviceFileNotFoundError:
-                    MessageSMSDeviceAlreadySelectedError UserControl175 = new MessageSMSDeviceAlreadySelectedError();
+                    MessageSMSDeviceAlreadySelectedError MessageSTATSOpenDeviceFileNotFoundErrorDialog = new MessageSMSDeviceAlreadySelectedError();
                     // The DeviceAlreadySelected panel is reused here with true, while the SMS
                     // device case passes false.
-                    UserControl175.SetMessage(true);
-                    UserControl175.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl175.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl175);
+                    MessageSTATSOpenDeviceFileNotFoundErrorDialog.SetMessage(true);
+                    MessageSTATSOpenDeviceFileNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSTATSOpenDeviceFileNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSTATSOpenDeviceFileNotFoundErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageBattDefinition:
                     // DataObject must be a List of StatDefinitionItem; the next case expects a
@@ -1322,22 +1322,22 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(MessageCableLimitationWarning);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageSearchBarHelp:
-                    MessageSearchBarHelp UserControl215 = new MessageSearchBarHelp();
-                    UserControl215.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl215.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl215);
+                    MessageSearchBarHelp MessageSearchBarHelpDialog = new MessageSearchBarHelp();
+                    MessageSearchBarHelpDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageSearchBarHelpDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageSearchBarHelpDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageStatsSlowestDecodeHelp:
-                    MessageStatsSlowestDecodeHelp UserControl216 = new MessageStatsSlowestDecodeHelp();
-                    UserControl216.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl216.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl216);
+                    MessageStatsSlowestDecodeHelp MessageStatsSlowestDecodeHelpDialog = new MessageStatsSlowestDecodeHelp();
+                    MessageStatsSlowestDecodeHelpDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageStatsSlowestDecodeHelpDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageStatsSlowestDecodeHelpDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageStatsNoDecodesToAnalyze:
-                    MessageStatsNoDecodesAvailable UserControl217 = new MessageStatsNoDecodesAvailable();
-                    UserControl217.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl217.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl217);
+                    MessageStatsNoDecodesAvailable MessageStatsNoDecodesToAnalyzeDialog = new MessageStatsNoDecodesAvailable();
+                    MessageStatsNoDecodesToAnalyzeDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageStatsNoDecodesToAnalyzeDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageStatsNoDecodesToAnalyzeDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageBTPairing:
                     MessagePairOverBluetooth PairOverBtMessage = new MessagePairOverBluetooth();
@@ -1375,18 +1375,18 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(BarcodeReport_Warning);
                     break;
                 case GlobalEnumerations.MessageDialogType.Message_MDFAddRuleMemoryError:
-                    MessageMDFAddRuleMemoryError UserControl159 = new MessageMDFAddRuleMemoryError();
-                    UserControl159.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl159.SetMemoryLimit(DataObject as string);
-                    Title = UserControl159.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl159);
+                    MessageMDFAddRuleMemoryError Message_MDFAddRuleMemoryErrorDialog = new MessageMDFAddRuleMemoryError();
+                    Message_MDFAddRuleMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Message_MDFAddRuleMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = Message_MDFAddRuleMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(Message_MDFAddRuleMemoryErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.Message_MDFEditRuleMemoryError:
-                    MessageMDFEditRuleMemoryError UserControl160 = new MessageMDFEditRuleMemoryError();
-                    UserControl160.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl160.SetMemoryLimit(DataObject as string);
-                    Title = UserControl160.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl160);
+                    MessageMDFEditRuleMemoryError Message_MDFEditRuleMemoryErrorDialog = new MessageMDFEditRuleMemoryError();
+                    Message_MDFEditRuleMemoryErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Message_MDFEditRuleMemoryErrorDialog.SetMemoryLimit(DataObject as string);
+                    Title = Message_MDFEditRuleMemoryErrorDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(Message_MDFEditRuleMemoryErrorDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.Message_MDFPrefSymbolMemoryError:
                     MessagePrefSymbMemoryError Prefandpost = new MessagePrefSymbMemoryError();
@@ -1396,50 +1396,50 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(Prefandpost);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFVersionInfo:
-                    MessageMDFVersionInfo UserControl200 = new MessageMDFVersionInfo();
-                    UserControl200.Margin = new Thickness(0, 16, 10, 0);
+                    MessageMDFVersionInfo MessageMDFVersionInfoDialog = new MessageMDFVersionInfo();
+                    MessageMDFVersionInfoDialog.Margin = new Thickness(0, 16, 10, 0);
                     // DataObject is expected to be MDFGlobalData. Another type reaches SetVersions
                     // as null.
-                    UserControl200.SetVersions(DataObject as MDFGlobalData);
-                    Title = UserControl200.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl200);
+                    MessageMDFVersionInfoDialog.SetVersions(DataObject as MDFGlobalData);
+                    Title = MessageMDFVersionInfoDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFVersionInfoDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFVersionHelp:
-                    MessageMDFHelp UserControl201 = new MessageMDFHelp();
-                    UserControl201.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl201.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl201);
+                    MessageMDFHelp MessageMDFVersionHelpDialog = new MessageMDFHelp();
+                    MessageMDFVersionHelpDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFVersionHelpDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFVersionHelpDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFPluginVersionCompatibility:
                     // DataObject is expected to map IncompatibleMDFInfo to text. The bool is false
                     // here and true in the load-config case below, which picks the panel's
                     // variant.
-                    MessageMulticodeIncompatibilityWarning UserControl40 = new MessageMulticodeIncompatibilityWarning((DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>), false);
-                    UserControl40.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl40.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl40);
+                    MessageMulticodeIncompatibilityWarning MessageMDFPluginVersionCompatibilityDialog = new MessageMulticodeIncompatibilityWarning((DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>), false);
+                    MessageMDFPluginVersionCompatibilityDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFPluginVersionCompatibilityDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFPluginVersionCompatibilityDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFLoadConfigVersionCompatibility:
-                    MessageMulticodeIncompatibilityWarning UserControl41 = new MessageMulticodeIncompatibilityWarning((DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>), true);
-                    UserControl41.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl41.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl41);
+                    MessageMulticodeIncompatibilityWarning MessageMDFLoadConfigVersionCompatibilityDialog = new MessageMulticodeIncompatibilityWarning((DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>), true);
+                    MessageMDFLoadConfigVersionCompatibilityDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFLoadConfigVersionCompatibilityDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFLoadConfigVersionCompatibilityDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFFirmwareCompatible:
-                    MessageCompatibleConfigWarning UserControl39 = new MessageCompatibleConfigWarning();
-                    UserControl39.Margin = new Thickness(0, 16, 10, 0);
-                    UserControl39.SetFirmwareState((IncompatiblePluginDialogData)DataObject);
+                    MessageCompatibleConfigWarning MessageMDFFirmwareCompatibleDialog = new MessageCompatibleConfigWarning();
+                    MessageMDFFirmwareCompatibleDialog.Margin = new Thickness(0, 16, 10, 0);
+                    MessageMDFFirmwareCompatibleDialog.SetFirmwareState((IncompatiblePluginDialogData)DataObject);
                     // SetMDFWarning runs after SetFirmwareState, so the MDF wording is applied on
                     // top of the firmware state.
-                    UserControl39.SetMDFWarning();
-                    Title = UserControl39.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl39);
+                    MessageMDFFirmwareCompatibleDialog.SetMDFWarning();
+                    Title = MessageMDFFirmwareCompatibleDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFFirmwareCompatibleDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFPluginVersionUpdated:
-                    MessageLatestPluginSelected UserControl99 = new MessageLatestPluginSelected((NGSolutionGlobals.ScannerPlugInVersion)DataObject, true);
-                    UserControl99.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl99.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl99);
+                    MessageLatestPluginSelected MessageMDFPluginVersionUpdatedDialog = new MessageLatestPluginSelected((NGSolutionGlobals.ScannerPlugInVersion)DataObject, true);
+                    MessageMDFPluginVersionUpdatedDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFPluginVersionUpdatedDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFPluginVersionUpdatedDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFPluginNotFoundError:
                     MessageMDFLoadConfigError GetMDFToolNotFound = new MessageMDFLoadConfigError();
@@ -1448,32 +1448,32 @@ namespace NGDialogs
                     gdChildContainer.Children.Add(GetMDFToolNotFound);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFWarningForSMS:
-                    MessageSMSWarningForMDF UserControl137 = new MessageSMSWarningForMDF(DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>);
-                    UserControl137.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl137.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl137);
+                    MessageSMSWarningForMDF MessageMDFWarningForSMSDialog = new MessageSMSWarningForMDF(DataObject as Dictionary<GlobalEnumerations.IncompatibleMDFInfo, String>);
+                    MessageMDFWarningForSMSDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFWarningForSMSDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFWarningForSMSDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFAdvOptions:
-                    MessageMDFAdvOptions MDFAdvOptions1 = new MessageMDFAdvOptions(DataObject as MDFAdvSettingsData);
-                    MDFAdvOptions1.Margin = new Thickness(0, 16, 10, 0);
+                    MessageMDFAdvOptions MessageMDFAdvOptionsDialog = new MessageMDFAdvOptions(DataObject as MDFAdvSettingsData);
+                    MessageMDFAdvOptionsDialog.Margin = new Thickness(0, 16, 10, 0);
                     // The handler stores the edited settings in ReturnDataObject. After the window
                     // closes, the caller reads the updated MDFAdvSettingsData there; it stays null
                     // if SaveChanges never fires.
-                    MDFAdvOptions1.SaveChanges += new MessageMDFAdvOptions.SaveChangesDelegate(TempMessage141_SaveChanges);                   
-                    Title = MDFAdvOptions1.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(MDFAdvOptions1);
+                    MessageMDFAdvOptionsDialog.SaveChanges += new MessageMDFAdvOptions.SaveChangesDelegate(MessageMDFAdvOptionsDialog_SaveChanges);                   
+                    Title = MessageMDFAdvOptionsDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFAdvOptionsDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFAdvSettingsHelp:
-                    MessageMDFAdvHelp MDFAdvOptions2 = new MessageMDFAdvHelp();
-                    MDFAdvOptions2.Margin = new Thickness(0, 16, 10, 0);
-                    Title = MDFAdvOptions2.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(MDFAdvOptions2);
+                    MessageMDFAdvHelp MessageMDFAdvSettingsHelpDialog = new MessageMDFAdvHelp();
+                    MessageMDFAdvSettingsHelpDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFAdvSettingsHelpDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFAdvSettingsHelpDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFAdvSettingsNotSupported:
-                    MessageMDFAdvSettingsNotSupported MDFAdvOptions3 = new MessageMDFAdvSettingsNotSupported();
-                    MDFAdvOptions3.Margin = new Thickness(0, 16, 10, 0);
-                    Title = MDFAdvOptions3.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(MDFAdvOptions3);
+                    MessageMDFAdvSettingsNotSupported MessageMDFAdvSettingsNotSupportedDialog = new MessageMDFAdvSettingsNotSupported();
+                    MessageMDFAdvSettingsNotSupportedDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFAdvSettingsNotSupportedDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFAdvSettingsNotSupportedDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFPatternMatchHelp:
                     MessageMDFPatternMatchHelp MDFAdvPatMatchHelpMsgDialog = new MessageMDFPatternMatchHelp();
@@ -1483,10 +1483,10 @@ namespace NGDialogs
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFDeleteGroupMessage:
                     // DataObject must be a boxed int; null throws during unboxing.
-                    MessageDeleteMDFGroup UserControl207 = new MessageDeleteMDFGroup((int)DataObject);
-                    UserControl207.Margin = new Thickness(0, 16, 10, 0);
-                    Title = UserControl207.tbkMessageTitle.Text.ToString();
-                    gdChildContainer.Children.Add(UserControl207);
+                    MessageDeleteMDFGroup MessageMDFDeleteGroupMessageDialog = new MessageDeleteMDFGroup((int)DataObject);
+                    MessageMDFDeleteGroupMessageDialog.Margin = new Thickness(0, 16, 10, 0);
+                    Title = MessageMDFDeleteGroupMessageDialog.tbkMessageTitle.Text.ToString();
+                    gdChildContainer.Children.Add(MessageMDFDeleteGroupMessageDialog);
                     break;
                 case GlobalEnumerations.MessageDialogType.MessageMDFSaveConfigurationWarning:
                     SaveMDFConfig SaveMDFConfigDialog = new SaveMDFConfig();
@@ -1752,7 +1752,7 @@ namespace NGDialogs
         /// Receives MessageMDFAdvOptions' SaveChanges; see the MessageMDFAdvOptions case for how
         /// the result reaches the caller.
         /// </summary>
-        private void TempMessage141_SaveChanges(MDFAdvSettingsData AdvSettingsUpdated)
+        private void MessageMDFAdvOptionsDialog_SaveChanges(MDFAdvSettingsData AdvSettingsUpdated)
         {
             ReturnDataObject = AdvSettingsUpdated;
         }
@@ -1809,50 +1809,50 @@ namespace NGDialogs
 
 
                     case GlobalEnumerations.MessageDialogType.MessageConfigOpenPlugInNotFoundError:
-                        MessageConfigOpenPlugInNotFoundError UserControl35 = new MessageConfigOpenPlugInNotFoundError();
-                        UserControl35.Margin = new Thickness(0, 16, 10, 0);
-                        UserControl35.SetConfigurationFileName(DataObject1 as string);
-                        Title = UserControl35.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl35);
+                        MessageConfigOpenPlugInNotFoundError MessageConfigOpenPlugInNotFoundErrorDialog = new MessageConfigOpenPlugInNotFoundError();
+                        MessageConfigOpenPlugInNotFoundErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                        MessageConfigOpenPlugInNotFoundErrorDialog.SetConfigurationFileName(DataObject1 as string);
+                        Title = MessageConfigOpenPlugInNotFoundErrorDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageConfigOpenPlugInNotFoundErrorDialog);
                         break;
 
                     case GlobalEnumerations.MessageDialogType.MessageShowVariantList:
                         // DataObject1 is expected to be a Parameter, and DataObject2 a Dictionary
                         // of Parameter keyed by string.
-                        MessageShowVariantsList UserControl180 = new MessageShowVariantsList(DataObject1 as Parameter, DataObject2 as Dictionary<String, Parameter>);
-                        UserControl180.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl180.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl180);
+                        MessageShowVariantsList MessageShowVariantListDialog = new MessageShowVariantsList(DataObject1 as Parameter, DataObject2 as Dictionary<String, Parameter>);
+                        MessageShowVariantListDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageShowVariantListDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageShowVariantListDialog);
                         break;
 
                     case GlobalEnumerations.MessageDialogType.MessageConfigReportText:
-                        MessageConfigInfo UserControl189 = new MessageConfigInfo(DataObject1 as Scanner, DataObject2 as RSMScanner);
-                        UserControl189.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl189.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl189);
+                        MessageConfigInfo MessageConfigReportTextDialog = new MessageConfigInfo(DataObject1 as Scanner, DataObject2 as RSMScanner);
+                        MessageConfigReportTextDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageConfigReportTextDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageConfigReportTextDialog);
                         break;
 
                     case GlobalEnumerations.MessageDialogType.MessageScanToneError:
-                        MessageScanToneError UserControl190 = new MessageScanToneError(DataObject1 as string, DataObject2 as string);
-                        UserControl190.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl190.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl190);
+                        MessageScanToneError MessageScanToneErrorDialog = new MessageScanToneError(DataObject1 as string, DataObject2 as string);
+                        MessageScanToneErrorDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageScanToneErrorDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageScanToneErrorDialog);
                         break;
                     case GlobalEnumerations.MessageDialogType.MessageSetScanToneWarning:
-                        MessageSetScanToneWarning UserControl191 = new MessageSetScanToneWarning(DataObject1 as string, DataObject2 as string);
-                        UserControl191.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl191.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl191);
+                        MessageSetScanToneWarning MessageSetScanToneWarningDialog = new MessageSetScanToneWarning(DataObject1 as string, DataObject2 as string);
+                        MessageSetScanToneWarningDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageSetScanToneWarningDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageSetScanToneWarningDialog);
                         break;
                     case GlobalEnumerations.MessageDialogType.MessageCheckForUpdatesUpdatesFound:
-                        MessageCheckForUpdatesAvailable UserControl32 = new MessageCheckForUpdatesAvailable();
-                        UserControl32.Margin = new Thickness(0, 16, 10, 0);
-                        Title = UserControl32.tbkMessageTitle.Text.ToString();
-                        gdChildContainer.Children.Add(UserControl32);
+                        MessageCheckForUpdatesAvailable MessageCheckForUpdatesUpdatesFoundDialog = new MessageCheckForUpdatesAvailable();
+                        MessageCheckForUpdatesUpdatesFoundDialog.Margin = new Thickness(0, 16, 10, 0);
+                        Title = MessageCheckForUpdatesUpdatesFoundDialog.tbkMessageTitle.Text.ToString();
+                        gdChildContainer.Children.Add(MessageCheckForUpdatesUpdatesFoundDialog);
                         break;
                     case GlobalEnumerations.MessageDialogType.MessageScannerSelectedPrefSymbolHotSwapWarning:
-                        MessagePrefSymbolInfo UserControl195 = new MessagePrefSymbolInfo(DataObject1 as string);
-                        UserControl195.Margin = new Thickness(0, 16, 10, 0);
+                        MessagePrefSymbolInfo MessageScannerSelectedPrefSymbolHotSwapWarningDialog = new MessagePrefSymbolInfo(DataObject1 as string);
+                        MessageScannerSelectedPrefSymbolHotSwapWarningDialog.Margin = new Thickness(0, 16, 10, 0);
                         // A non-empty string in DataObject2 overrides the panel's heading as the
                         // title. null, an empty string or a non-string keeps the heading.
                         if (!String.IsNullOrEmpty(DataObject2 as string))
@@ -1861,23 +1861,23 @@ namespace NGDialogs
                         }
                         else
                         {
-                            Title = UserControl195.tbkMessageTitle.Text.ToString();
+                            Title = MessageScannerSelectedPrefSymbolHotSwapWarningDialog.tbkMessageTitle.Text.ToString();
                         }
-                        gdChildContainer.Children.Add(UserControl195);
+                        gdChildContainer.Children.Add(MessageScannerSelectedPrefSymbolHotSwapWarningDialog);
                         break;
 
                     case GlobalEnumerations.MessageDialogType.MessageScannerSelectedMDFHotSwapWarning:
-                        MessageMDFInfo UserControl197 = new MessageMDFInfo(DataObject1 as string);
-                        UserControl197.Margin = new Thickness(0, 16, 10, 0);
+                        MessageMDFInfo MessageScannerSelectedMDFHotSwapWarningDialog = new MessageMDFInfo(DataObject1 as string);
+                        MessageScannerSelectedMDFHotSwapWarningDialog.Margin = new Thickness(0, 16, 10, 0);
                         if (!string.IsNullOrEmpty(DataObject2 as string))
                         {
                             Title = (DataObject2 as string);
                         }
                         else
                         {
-                            Title = UserControl197.tbkMessageTitle.Text.ToString();
+                            Title = MessageScannerSelectedMDFHotSwapWarningDialog.tbkMessageTitle.Text.ToString();
                         }
-                        gdChildContainer.Children.Add(UserControl197);
+                        gdChildContainer.Children.Add(MessageScannerSelectedMDFHotSwapWarningDialog);
                         break;
 
                     case GlobalEnumerations.MessageDialogType.MessageMDFOutpuPatternMatchHelp:
