@@ -1031,7 +1031,7 @@ namespace NGDialogs
         private void InitPrint()
         {
             ApplicationManager Mngr = ApplicationManager.GetManager();
-            ((NGReporter.Report)Mngr.BarcodeReportObj).ReportGenCompleteEvent += OnReportUpdate;            
+            Mngr.BarcodeReportObj.ReportGenCompleteEvent += OnReportUpdate;            
             if (_Scanner != null)
             {
                 PrintBINDER.IsBluetoothScanner = false;                
@@ -1208,7 +1208,7 @@ namespace NGDialogs
         /// </summary>
         private void PrintDialog_Unloaded(object sender, RoutedEventArgs e)
         {
-            ((NGReporter.Report)ApplicationManager.GetManager().BarcodeReportObj).ReportGenCompleteEvent -= OnReportUpdate;
+            ApplicationManager.GetManager().BarcodeReportObj.ReportGenCompleteEvent -= OnReportUpdate;
         }
         #endregion
         public object DialogWindowObject
@@ -1224,7 +1224,7 @@ namespace NGDialogs
         }
 
         //-------------------------------------
-        private void GenerateReportAsync1()
+        private void GenerateTestReport()
         {
             // The page is 816 by 1056 units, which is 8.5 by 11 inches at 96 units per inch. Text
             // sits one inch (72 units) in from the top-left.
@@ -1522,7 +1522,7 @@ namespace NGDialogs
                 // This is the completion path for the shared report generator. It shows that
                 // generator's fixedDoc and releases the refresh guard in the same way the timer
                 // path does.
-                docViewer.Document = ((NGReporter.Report)Mngr.BarcodeReportObj).fixedDoc;
+                docViewer.Document = Mngr.BarcodeReportObj.fixedDoc;
                 Mouse.OverrideCursor = Cursors.Arrow;
                 GeneratingReport = false;
                 return null;
@@ -1632,7 +1632,7 @@ namespace NGDialogs
             RefreshReport();
         }
 
-        private void PrintButton_Click_1(object sender, RoutedEventArgs e)
+        private void PrintButton_Click(object sender, RoutedEventArgs e)
         {
             PrintReport();
         }        

@@ -245,7 +245,7 @@ namespace NGDialogs
                     FindSingleFound.LoadDialogTitleValue += new FindScannerFirmwareSingleFound.LoadDialogTitleValueDelegate(Dialog_LoadDialogTitleValue);
                     // Only this variant subscribes to UpdateAnother; the DSL variants do not raise
                     // a close through that handler.
-                    FindSingleFound.UpdateAnother += new FindScannerFirmwareSingleFound.UpdateAnotherDelegate(TempDialog2_UpdateAnother);
+                    FindSingleFound.UpdateAnother += new FindScannerFirmwareSingleFound.UpdateAnotherDelegate(FindSingleFound_UpdateAnother);
                     gdChildContainer.Children.Add(FindSingleFound);
                     // This assignment sets the property to its own value and has no effect.
                     DataObject = DataObject;
@@ -350,16 +350,16 @@ namespace NGDialogs
         }
 
         /// <summary>
-        /// Closes with a marker telling the caller to update another scanner. A BluetoothState of 3
+        /// Closes with a marker telling the caller to update another scanner. A DBPDirect BluetoothState
         /// selects the Bluetooth variant of the marker.
         /// </summary>
-        private void TempDialog2_UpdateAnother()
+        private void FindSingleFound_UpdateAnother()
         {
             string retValue = "";            
             // Assumes the first child is a FindScannerFirmwareSingleFound, which holds because
             // only that control raises UpdateAnother.
             int deviceType = ((gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).Scanner).BluetoothState;
-            if (deviceType == 3)
+            if (deviceType == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect)
             {
                 retValue = "UPDATE_ANOTHER_BT";
             }
@@ -1164,7 +1164,7 @@ namespace NGDialogs
         }
         #endregion
 
-        #region === ReFacto Event destination ===
+        #region Event destination
 
         /// <summary>
         /// This event handler occurs whenever one of the control in the diaog box want to send some
@@ -1181,7 +1181,7 @@ namespace NGDialogs
             NGDialogsRoutedEventArgs NGDialogArgs = args as NGDialogsRoutedEventArgs;
             if (NGDialogArgs != null)
             {
-                NGDialogsRoutedEventSource ReturnObject = (NGDialogsRoutedEventSource)NGDialogArgs.NGDialogReturnObject;
+                NGDialogsRoutedEventSource ReturnObject = NGDialogArgs.NGDialogReturnObject;
                 // A null payload or a Cancel action always clears the result, so the caller reads
                 // a null ReturnDataObject after a cancel.
                 if (ReturnObject.ReturnObject == null || 
@@ -1302,7 +1302,7 @@ namespace NGDialogs
                 if (gdChildContainer.Children[0].GetType().ToString().EndsWith("NGDialogs.FindScannerFirmwareSingleFound"))
                 {
                     RSMScanner rsmSCanner = (gdChildContainer.Children[0] as FindScannerFirmwareSingleFound).Scanner;
-                    if (rsmSCanner.BluetoothState == 3)
+                    if (rsmSCanner.BluetoothState == (int)GlobalEnumerations.ScannerBluetoothModes.DBPDirect)
                     {
                         // The scanner state is set to Unknown first and the thread then sleeps for
                         // one second before unpairing, giving the asynchronous state change time

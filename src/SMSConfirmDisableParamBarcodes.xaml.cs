@@ -45,10 +45,10 @@ namespace NGDialogs
         /// </summary>
         private void RaiseNGMessageDialogRoutedEvent(NGSolutionGlobals.GlobalEnumerations.MessageActionType action)
         {
-            NGMessageRoutedEventArgs newEventArgs2 = new NGMessageRoutedEventArgs();
-            newEventArgs2.Action = action;
-            newEventArgs2.RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent;
-            RaiseEvent(newEventArgs2);
+            NGMessageRoutedEventArgs newEventArgs = new NGMessageRoutedEventArgs();
+            newEventArgs.Action = action;
+            newEventArgs.RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent;
+            RaiseEvent(newEventArgs);
         }
 
     }

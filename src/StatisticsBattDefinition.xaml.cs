@@ -64,10 +64,10 @@ namespace NGDialogs
         /// <param name="action"> The action chosen by the user </param>
         private void RaiseNGMessageDialogRoutedEvent(NGSolutionGlobals.GlobalEnumerations.MessageActionType action)
         {
-            NGMessageRoutedEventArgs newEventArgs2 = new NGMessageRoutedEventArgs();
-            newEventArgs2.Action = action;
-            newEventArgs2.RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent;
-            RaiseEvent(newEventArgs2);
+            NGMessageRoutedEventArgs newEventArgs = new NGMessageRoutedEventArgs();
+            newEventArgs.Action = action;
+            newEventArgs.RoutedEvent = NGMessageRoutedEvents.NGMessageRoutedEvent;
+            RaiseEvent(newEventArgs);
         }
 
         private void ClearCancelButton_Click(object sender, RoutedEventArgs e)
