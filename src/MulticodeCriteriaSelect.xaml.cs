@@ -271,7 +271,7 @@ namespace NGDialogs
             }
             RaiseNGDialogRoutedEvent(new NGDialogsRoutedEventSource(GlobalEnumerations.LoadDialogType.MDFCriteriaUserControl,
                                                                     GlobalEnumerations.ConfigDialogAction.Save,
-                                                                    !IsPrefSymbol ? (object)CurrRule : DOMScannerObj));
+                                                                    !IsPrefSymbol ? CurrRule : DOMScannerObj));
         }
         /// <summary>
         /// Internal shows a dialog that says the user has reach the limit of memory for adding new records
@@ -454,7 +454,7 @@ namespace NGDialogs
         private void btnPatternMatch_Click(object sender, RoutedEventArgs e)
         {
             MessageDialog msgDialog = new MessageDialog();
-            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageMDFPatternMatchHelp, (object)null);
+            msgDialog.SetMessageDialogType(GlobalEnumerations.MessageDialogType.MessageMDFPatternMatchHelp, null);
             msgDialog.Owner = ApplicationManager.GetManager().MainWindowObject as Window;
             msgDialog.ShowDialog();
         }

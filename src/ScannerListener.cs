@@ -72,7 +72,7 @@ namespace NGDialogs
 
         private void Rsm_ScannersFound(object sender, RSMScannerDiscoveryArgs e)
         {
-            _Dispatcher.BeginInvoke((Action)(() =>
+            _Dispatcher.BeginInvoke(() =>
             {
                 if (_UserState == null || !_UserState.Equals(e.UserState))
                     return;
@@ -82,7 +82,7 @@ namespace NGDialogs
                     s.ScannerType != GlobalEnumerations.ScannerCommunicationMode.RESCUE &&
                     (s.ScannerType == GlobalEnumerations.ScannerCommunicationMode.RS232) == _IsRS232).ToList();
                 SearchCompleted?.Invoke(Scanners);
-            }));
+            });
         }
     }
 }
