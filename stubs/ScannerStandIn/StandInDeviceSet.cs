@@ -104,12 +104,7 @@ namespace ScannerStandIn
         {
             string image;
             string[] header = ReadFirmwareHeader(file, out image);
-            StandInDevice device = Claim(id);
-            if (device == null)
-            {
-                return Find(id) == null ? DeviceResult.NotFound : DeviceResult.Busy;
-            }
-            try
+            return Transfer(id, device =>
             {
                 if (header == null || !header[1].Split(',').Contains(device.Model))
                 {
@@ -125,11 +120,7 @@ namespace ScannerStandIn
                     lock (_Sync) { device.StagedFirmware = header[0]; }
                 }
                 return result;
-            }
-            finally
-            {
-                lock (_Sync) { device.Busy = false; }
-            }
+            });
         }
 
         /// <summary>
@@ -183,12 +174,7 @@ namespace ScannerStandIn
             {
                 return DeviceResult.FileInvalid;
             }
-            StandInDevice device = Claim(id);
-            if (device == null)
-            {
-                return Find(id) == null ? DeviceResult.NotFound : DeviceResult.Busy;
-            }
-            try
+            return Transfer(id, device =>
             {
                 var values = root.Descendants("parameter")
                     .Select(p => new { Id = (string)p.Attribute("id"), Value = (string)p.Attribute("value") })
@@ -207,11 +193,7 @@ namespace ScannerStandIn
                     }
                 }
                 return result;
-            }
-            finally
-            {
-                lock (_Sync) { device.Busy = false; }
-            }
+            });
         }
 
         /// <summary>
@@ -283,7 +265,7 @@ namespace ScannerStandIn
         {
             lock (_Sync)
             {
-                StandInDevice device = _Devices.FirstOrDefault(d => d.Id == id && d.Connected);
+                StandInDevice device = Find(id);
                 if (device == null)
                 {
                     return DeviceResult.NotFound;
@@ -293,18 +275,23 @@ namespace ScannerStandIn
         }
 
         /// <summary>
-        /// Marks a connected scanner busy for a transfer; null when it is missing or already busy.
+        /// Runs a transfer on a connected scanner that is not busy, marking it busy until the transfer ends.
         /// </summary>
-        private StandInDevice Claim(int id)
+        private DeviceResult Transfer(int id, Func<StandInDevice, DeviceResult> transfer)
         {
-            lock (_Sync)
+            StandInDevice device = null;
+            DeviceResult claimed = Command(id, d => { d.Busy = true; device = d; return DeviceResult.Ok; });
+            if (claimed != DeviceResult.Ok)
             {
-                StandInDevice device = _Devices.FirstOrDefault(d => d.Id == id && d.Connected && !d.Busy);
-                if (device != null)
-                {
-                    device.Busy = true;
-                }
-                return device;
+                return claimed;
+            }
+            try
+            {
+                return transfer(device);
+            }
+            finally
+            {
+                lock (_Sync) { device.Busy = false; }
             }
         }
 
