@@ -1,8 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading;
+using NGReportGen;
 using NGScannerCommunication;
 using NGSolutionGlobals;
 
@@ -122,20 +121,14 @@ namespace NGApplicationManager
         /// </summary>
         public void ExportStatisticsToCSV(StatScanner statistics, string fileName)
         {
-            StringBuilder csv = new StringBuilder();
-            csv.AppendLine(CsvLine("Model", "Serial number", "Firmware", "Read at"));
-            csv.AppendLine(CsvLine(statistics.Model, statistics.SerialNumber, statistics.Firmware, statistics.TimeStamp.ToString("yyyy-MM-dd HH:mm:ss")));
-            csv.AppendLine(CsvLine("Category", "Item", "Statistic", "Value", "Unit"));
+            ReportContent csv = new ReportContent { Columns = new[] { "Model", "Serial number", "Firmware", "Read at" } };
+            csv.AddRow(statistics.Model, statistics.SerialNumber, statistics.Firmware, statistics.TimeStamp.ToString("yyyy-MM-dd HH:mm:ss"));
+            csv.AddRow("Category", "Item", "Statistic", "Value", "Unit");
             foreach (StatDefinitionItem item in statistics.Statistics)
             {
-                csv.AppendLine(CsvLine(item.CategoryName, item.ItemID.ToString(), item.Header, item.Value, item.ItemUnit));
+                csv.AddRow(item.CategoryName, item.ItemID.ToString(), item.Header, item.Value, item.ItemUnit);
             }
-            File.WriteAllText(fileName, csv.ToString(), Encoding.UTF8);
-        }
-
-        private static string CsvLine(params string[] fields)
-        {
-            return String.Join(",", fields.Select(f => "\"" + (f ?? String.Empty).Replace("\"", "\"\"") + "\""));
+            ReportWriter.WriteCsv(csv, fileName);
         }
         #endregion
     }
